@@ -5,17 +5,14 @@ using System.Linq;
 using System.Windows.Forms;
 using Fic.FormControls;
 using Fic.Version;
-using ALBELOR.Controles.Win;
 using ALBELOR.Dialogue;
 using ALBELOR.Divers.Conversion;
 using ALBELOR.Fichiers;
-using ALBELOR.Fournisseurs.Forms;
 using ALBELOR.GlobalProjet;
 using ALBELOR.Mecanique;
 using ALBELOR.Mecanique.Xml;
-using ALBELOR.Mecanique.Xsd;
-using ALBELOR.Mecanique.Xslt;
 using ALBELOR.Tubes;
+using ModeDePose = ALBELOR.Mecanique.ModeDePose;
 
 namespace ALBELOR.Forms
 {
@@ -351,7 +348,7 @@ namespace ALBELOR.Forms
             if (control.GetType() == typeof(NumericUpDown)) control = (NumericUpDown)control;
                if (control.GetType() == typeof(TextBox)) control = (TextBox)control;
 
-            if (ClsTextBox.TesterSiChampVide(control, ThemeColor.FailColor, ThemeColor.SuccessColor))
+            if (ClsTextBox.TesterSiChampVide(control, ThemeColor.FailColor, ThemeColor.SuccessColor, Color.Empty))
             {
                 _message = message;
                 AfficherInfo(FormDialog.eNotificationType.Warning);
@@ -440,7 +437,7 @@ namespace ALBELOR.Forms
 
             foreach (KeyValuePair<int, TextBox> keyValuePair in keyValuePairs)
             {
-                test = ClsTextBox.TesterSiChampVide(keyValuePair.Value, ThemeColor.FailColor, ThemeColor.SuccessColor);
+                test = ClsTextBox.TesterSiChampVide(keyValuePair.Value, ThemeColor.FailColor, ThemeColor.SuccessColor, Color.Empty);
 
                 if (test)
                 {

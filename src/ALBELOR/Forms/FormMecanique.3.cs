@@ -5,24 +5,17 @@ using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using ALBELOR.CriteresDesign;
 using ALBELOR.Dialogue;
 using ALBELOR.Divers;
 using ALBELOR.Divers.Conversion;
 using ALBELOR.Fichiers;
-using ALBELOR.Formulaires;
 using ALBELOR.GlobalProjet;
 using ALBELOR.Impression;
 using ALBELOR.Impression.Forms;
-using ALBELOR.Impression.Impressions;
 using ALBELOR.Mecanique.ChargesDexploitation;
-using ALBELOR.Mecanique.Element.Produit;
-using ALBELOR.Mecanique.Element.Produit.Collection;
 using ALBELOR.Mecanique.ModeDePose;
 using ALBELOR.Mecanique.Calcul;
 using ALBELOR.Mecanique.ResultatsDuProjet;
-using ALBELOR.Projet;
-using ALBELOR.Mecanique.Projet;
 using ALBELOR.References;
 using ALBELOR.Tubes;
 using ModeDePose = ALBELOR.Mecanique.ModeDePose;
@@ -291,7 +284,7 @@ namespace ALBELOR.Forms
         /// </summary>
         private void Traitement<T>(T produit)
         {
-            IModeDePose modeDePose = (IModeDePose)produit;
+            IModeDePose modeDePose = (IModeDePose)(object)produit;
             double profondeurDeTranchee;
             modeDePose.CalculerProfondeurTranchee(_tube.DiametreExterieur, ClsNumeric.ConvertirEnDouble(nUpEpaisseurLitDePose.Value),
                                        out profondeurDeTranchee);

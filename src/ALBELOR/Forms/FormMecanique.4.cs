@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using AffichageCana.ClassesParametres.Canalisation;
-using EnteteRapport;
 using Fic.FileSystem;
 using ALBELOR.Divers.Conversion;
 using ALBELOR.Dialogue;

@@ -1,17 +1,12 @@
 using AffichageCana;
 
-using ALBELOR.Calcul;
 using ALBELOR.Dialogue;
-using ALBELOR.Forms.Assistant;
 using ALBELOR.Fournisseurs.Membres;
 using ALBELOR.Fichiers;
-using ALBELOR.Mecanique.IHM;
 using ALBELOR.Mecanique.ModeDePose;
 using ALBELOR.Mecanique.ResultatsDuProjet;
 using ALBELOR.Mecanique.Xml;
-using ALBELOR.Referentiels;
 using ALBELOR.Tubes;
-using ALBELOR.Unite;
 
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using ALBELOR.Hypothese;
 using ALBELOR.Mecanique.ChargesDexploitation;
 using ALBELOR.Mecanique.ModeDePose;
 using ALBELOR.Mecanique.ResultatsDuProjet;
-using ALBELOR.Mecanique.Sol;
 using ALBELOR.Fournisseurs.Membres;
 using ALBELOR.References;
 using ALBELOR.Tubes;

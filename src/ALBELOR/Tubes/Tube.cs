@@ -230,14 +230,14 @@ namespace ALBELOR.Tubes
                 Microsoft.Office.Interop.Excel.Worksheet worksheet = xcel.GetSheet(1);
                 try
                 {
-                    // The loop stops before "last", so the row returned by GetLastLineNumber is
-                    // not read. For example, last = 10 reads rows 2 to 9. ChargerLesTubes adds 1
-                    // and so includes that row.
+                    // The loop runs up to and including "last", the row returned by
+                    // GetLastLineNumber. For example, last = 10 reads rows 2 to 10, as
+                    // ChargerLesTubes does.
                     int last = xcel.GetLastLineNumber(worksheet, ClsExcel.GetExcelColumnName(1));//fabricant
                     // Columns 1 to 18 map in fixed order. Note that column 6 is the inner diameter
                     // and column 7 the outer. Reordering the spreadsheet columns silently shifts
                     // every value.
-                    for (int i = 2; i < last; i++)  // start at 2, to skip header
+                    for (int i = 2; i <= last; i++)  // start at 2, to skip header
                     {
 
                         Tube dbo = new Tube

@@ -38,9 +38,10 @@ namespace Fic.ExcelFile
     bool OuvrirEnReadOnly(string strFilename, string strPassword)
     {
       Filename = strFilename;
-      // This creates the application through its COM class id. It is created even when the file
-      // does not exist, so the caller must call CloseAndUnload to make it quit.
-      m_excelApp = (Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+      // This creates the application through the coclass that the Application interface names.
+      // It is created even when the file does not exist, so the caller must call CloseAndUnload
+      // to make it quit.
+      m_excelApp = new Excel.Application();
       if (File.Exists(Filename))
       {
         try
@@ -78,21 +79,21 @@ namespace Fic.ExcelFile
       // before it is released, and Quit runs before the application is released.
       if (m_excelWorksheet != null)
       {
-        Marshal.FinalReleaseComObject(m_excelWorksheet);
+        if (Marshal.IsComObject(m_excelWorksheet)) Marshal.FinalReleaseComObject(m_excelWorksheet);
         m_excelWorksheet = null;
       }
 
       if (m_excelWorkbook != null)
       {
         m_excelWorkbook.Close(false, Type.Missing, Type.Missing);
-        Marshal.FinalReleaseComObject(m_excelWorkbook);
+        if (Marshal.IsComObject(m_excelWorkbook)) Marshal.FinalReleaseComObject(m_excelWorkbook);
         m_excelWorkbook = null;
       }
 
       if (m_excelApp != null)
       {
         m_excelApp.Quit();
-        Marshal.FinalReleaseComObject(m_excelApp);
+        if (Marshal.IsComObject(m_excelApp)) Marshal.FinalReleaseComObject(m_excelApp);
         m_excelApp = null;
       }
 
@@ -330,6 +331,16 @@ namespace Fic.ExcelFile
     public T Cell<T>(Excel.Worksheet ws, string strCellname)
     {
       return Cell<T>(ws, strCellname, null, null, 0, false);
+    }
+
+    /// <summary>
+    /// Number of the last filled row of the column (as Ctrl+Up from the sheet's last row), or 0
+    /// without a sheet.
+    /// </summary>
+    public int GetLastLineNumber(Excel.Worksheet ws, string column)
+    {
+      if (ws == null) return 0;
+      return ws.Range[column + ws.Rows.Count].End[Excel.XlDirection.xlUp].Row;
     }
 
     public static string GetExcelColumnName(int columnNumber)

@@ -1,4 +1,4 @@
-using ALBELOR.Fic.FileSystem;
+using Fic.FileSystem;
 using ALBELOR.Fichiers;
 using ALBELOR.GlobalProjet;
 using System;

@@ -1,5 +1,4 @@
 using Fic.Version;
-using ALBELOR.Mecanique.Forms;
 using ALBELOR.Properties;
 using System;
 using System.Windows.Forms;

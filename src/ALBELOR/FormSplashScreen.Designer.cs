@@ -19,6 +19,8 @@ namespace ALBELOR
         {
             this.labelTitre = new System.Windows.Forms.Label();
             this.label_Progress = new System.Windows.Forms.Label();
+            this.butHydraulique = new System.Windows.Forms.Button();
+            this.butMecanique = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // labelTitre
@@ -40,6 +42,26 @@ namespace ALBELOR
             this.label_Progress.Text = "Chargement...";
             this.label_Progress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
+            // butHydraulique
+            // 
+            this.butHydraulique.Enabled = false;
+            this.butHydraulique.Location = new System.Drawing.Point(40, 135);
+            this.butHydraulique.Name = "butHydraulique";
+            this.butHydraulique.Size = new System.Drawing.Size(200, 40);
+            this.butHydraulique.TabIndex = 2;
+            this.butHydraulique.Text = "Dimensionnement hydraulique";
+            this.butHydraulique.UseVisualStyleBackColor = true;
+            // 
+            // butMecanique
+            // 
+            this.butMecanique.Enabled = false;
+            this.butMecanique.Location = new System.Drawing.Point(260, 135);
+            this.butMecanique.Name = "butMecanique";
+            this.butMecanique.Size = new System.Drawing.Size(200, 40);
+            this.butMecanique.TabIndex = 3;
+            this.butMecanique.Text = "Dimensionnement mécanique";
+            this.butMecanique.UseVisualStyleBackColor = true;
+            // 
             // FormSplashScreen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -47,6 +69,8 @@ namespace ALBELOR
             this.ClientSize = new System.Drawing.Size(500, 200);
             this.Controls.Add(this.labelTitre);
             this.Controls.Add(this.label_Progress);
+            this.Controls.Add(this.butHydraulique);
+            this.Controls.Add(this.butMecanique);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "FormSplashScreen";
@@ -60,5 +84,7 @@ namespace ALBELOR
 
         private System.Windows.Forms.Label labelTitre;
         public System.Windows.Forms.Label label_Progress;
+        public System.Windows.Forms.Button butHydraulique;
+        public System.Windows.Forms.Button butMecanique;
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ALBELOR.Forms;
 using ALBELOR.Ftp;
 using ALBELOR.Mecanique.Xml;
 using ALBELOR.Tubes;
@@ -18,6 +19,7 @@ namespace ALBELOR
         private List<Tube> _tubes = new List<Tube>();
         private List<XmlMecanique> _xmlMecaniques = new List<XmlMecanique>();
         private List<XmlHydraulique> _xmlHydrauliques = new List<XmlHydraulique>();
+        private int _modulesOuverts;
         #endregion
 
         #region ======================== public members =====================================
@@ -31,6 +33,8 @@ namespace ALBELOR
         {
             InitializeComponent();
             Shown += async (o, e) => await ChargerAsync();
+            butHydraulique.Click += (o, e) => OuvrirModule(new FormHydraulique(_tubes, _xmlHydrauliques));
+            butMecanique.Click += (o, e) => OuvrirModule(new FormMecanique(_tubes, _xmlMecaniques));
         }
         #endregion
 
@@ -47,6 +51,21 @@ namespace ALBELOR
             _xmlMecaniques = new XmlMecanique().LoadXml();
             _xmlHydrauliques = new XmlHydraulique().LoadXml();
             label_Progress.Text = _tubes.Count + " tubes chargés";
+            butHydraulique.Enabled = butMecanique.Enabled = true;
+        }
+
+        /// <summary>
+        /// The splash hides while a module is open; closing the last module ends the program.
+        /// </summary>
+        private void OuvrirModule(Form module)
+        {
+            _modulesOuverts++;
+            module.FormClosed += (o, e) =>
+            {
+                if (--_modulesOuverts == 0) Close();
+            };
+            Hide();
+            module.Show();
         }
         #endregion
     }

@@ -24,6 +24,19 @@ namespace ALBELOR.Tests
             new object[] { "TUBOREX", "CORRUGA", "PEHD", 400.0, 4.0, 343.0, 400.0, "NF 442", 371.0, 15.0, 2.0, 0.4, 18.0, 1.0, 5.0, 8.0, 0.4, 1.0 },
         };
 
+        /// <summary>
+        /// The sample catalogue as Tube reads it.
+        /// </summary>
+        internal static List<Tube> Tubes() => Lignes.Select(l => new Tube
+        {
+            Fabricant = (string)l[0], GammeProduit = (string)l[1], Type = (string)l[2], DiametreNominal = (double)l[3],
+            ClasseDeRigidite = (double)l[4], DiametreInterieur = (double)l[5], DiametreExterieur = (double)l[6], Certificat = (string)l[7],
+            DiametreAxeNeutre = (double)l[8], EpaisseurDeCalcul = (double)l[9], DefautInitialDeForme = (double)l[10],
+            CoefficientDeFluage = (double)l[11], ContrainteAdmissible = (double)l[12], CoefficientDeConcentrationDesContraintes = (double)l[13],
+            OvalisationAdmissibleCourtTerme = (double)l[14], OvalisationAdmissibleLongTerme = (double)l[15], CoefficientDePoisson = (double)l[16],
+            CoefficientDamplificationDeContrainte = (double)l[17]
+        }).ToList();
+
         private static object[] Valeurs(Tube t) => new object[]
         {
             t.Fabricant, t.GammeProduit, t.Type, t.DiametreNominal, t.ClasseDeRigidite, t.DiametreInterieur, t.DiametreExterieur,

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -42,6 +45,63 @@ namespace ALBELOR.Tests
             }
             Assert.True(condition(), "délai dépassé");
         }
+
+        internal static T Trouver<T>(Control parent, string nom) where T : Control => (T)parent.Controls.Find(nom, true).Single();
+
+        /// <summary>
+        /// Runs the action on the first visible form of type T, once it opens (a modal dialog runs
+        /// the timers of the UI thread too).
+        /// </summary>
+        internal static void QuandSOuvre<T>(Action<T> action) where T : Form
+        {
+            var minuterie = new System.Windows.Forms.Timer { Interval = 50 };
+            minuterie.Tick += (o, e) =>
+            {
+                T fenetre = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (fenetre == null) return;
+                minuterie.Stop();
+                minuterie.Dispose();
+                action(fenetre);
+            };
+            minuterie.Start();
+        }
+
+        /// <summary>
+        /// Closes every message box as it opens and keeps its text, until disposed.
+        /// </summary>
+        internal static IDisposable FermerLesMessages(List<string> textes)
+        {
+            Type type = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+            var minuterie = new System.Windows.Forms.Timer { Interval = 50 };
+            minuterie.Tick += (o, e) =>
+            {
+                foreach (Form boite in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == type).ToList())
+                {
+                    textes.Add((string)type.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(boite));
+                    boite.Close();
+                }
+            };
+            minuterie.Start();
+            return minuterie;
+        }
+
+        /// <summary>
+        /// Answers the next file dialog (Mono's) with this path, as the user types it and confirms.
+        /// </summary>
+        internal static void ChoisirLeFichier(string chemin) =>
+            QuandSOuvre<Form>(dialogue =>
+            {
+                if (dialogue.GetType().Name != "DialogForm") { ChoisirLeFichier(chemin); return; }
+                dialogue.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = chemin;
+                dialogue.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            });
+
+        /// <summary>
+        /// A click on a cell of the grid, as the user makes it.
+        /// </summary>
+        internal static void Cliquer(DataGridView grille, int ligne) =>
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(grille, new object[] { new DataGridViewCellEventArgs(0, ligne) });
 
         internal static T Attendre<T>(Task<T> tache)
         {

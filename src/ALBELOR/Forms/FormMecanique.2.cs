@@ -431,7 +431,7 @@ namespace ALBELOR.Forms
         /// Stops at the first empty box in key order, warns, focuses it and returns true. It
         /// returns false when every box is filled or the dictionary is empty.
         /// </summary>
-        private static bool VerifierLesChamps(SortedDictionary<int, TextBox> keyValuePairs)
+        internal static bool VerifierLesChamps(SortedDictionary<int, TextBox> keyValuePairs)
         {
             bool test = false;
 

@@ -159,7 +159,7 @@ namespace ALBELOR.Forms
                                 {
                                     rButPoseTranchee.Checked = true;
                                     nUpPoidsVolumique.Value = (decimal)tranchee.PoidsVolumique;
-                                    nUpHauteurDeCouverture.Value = (decimal)ClsNumeric.ConvertirEnInt32(tranchee.HauteurDeCouverture);
+                                    nUpHauteurDeCouverture.Value = Convert.ToDecimal(tranchee.HauteurDeCouverture);
                                     nUpEpaisseurLitDePose.Value = Convert.ToDecimal(tranchee.EpaisseurLitDePose);
                                     tBoxProfondeurTranchee.Text = tranchee.ProfondeurDeTranchee.ToString();
                                     chkLargeurDeTRanchee.Checked = tranchee.IsLargeurDeTranchee;
@@ -184,7 +184,7 @@ namespace ALBELOR.Forms
 
                                 if (remblai != null)
                                 {
-                                    rButPoseTranchee.Checked = true;
+                                    rButPoseRemblai.Checked = true;
                                     nUpPoidsVolumique.Value = (decimal)remblai.PoidsVolumique;
                                     nUpHauteurDeCouverture.Value = Convert.ToDecimal(remblai.HauteurDeCouverture);
                                     nUpEpaisseurLitDePose.Value = Convert.ToDecimal(remblai.EpaisseurLitDePose);

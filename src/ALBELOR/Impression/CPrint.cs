@@ -627,6 +627,9 @@ namespace ALBELOR.Impression
         {
             //Les conversions
             Bitmap bitmap = new Bitmap(100, 100);
+            // libgdiplus (Mono) gives a new bitmap a resolution of 0 where Windows gives the screen's;
+            // 96 dpi is then taken, so the scale factor below is 1 and not a division by zero.
+            if (bitmap.HorizontalResolution == 0) bitmap.SetResolution(96, 96);
             // Divides the control size by the screen scale factor, so the bitmap has the size the
             // control would have at 96 dpi. For example, a 480 px wide control at 120 dpi gives
             // 480 / 1.25 = 384 px.

@@ -67,8 +67,9 @@ namespace ALBELOR.Tubes
         /// <summary>
         /// Only set through the FormSplashScreen constructor. Every loading method calls Invoke on
         /// it, so loading from a Tube built with the parameterless constructor throws a
-        /// NullReferenceException.
+        /// NullReferenceException. A form is not serializable: it stays out of a saved data set.
         /// </summary>
+        [NonSerialized]
         private FormSplashScreen _formSplash;
         private double _diametreAxeNeutre;
         private double _epaisseurDeCalcul;

@@ -214,7 +214,7 @@ namespace ALBELOR.Données.Hydraulique
                         valeurRetourner = m_dDébit;
                         break;
                     case eDebitUnite.MetreCubeParHeure:
-                        valeurRetourner = m_dDébit * 3.6 * 3.6;
+                        valeurRetourner = m_dDébit * 3.6;
                         break;
                 }
                     
@@ -389,7 +389,7 @@ namespace ALBELOR.Données.Hydraulique
                 {
                     VitesseDeLEffluent = v;
                     if (!bCalculDébitCorrespondant)
-                        Débit = Math.Round(v * A * 1000, 0);
+                        m_dDébit = Math.Round(v * A * 1000, 0);
                     else
                         DébitCorrespondant = Math.Round(v * A * 1000, 0);
                 }

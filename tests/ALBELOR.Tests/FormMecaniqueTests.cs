@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ALBELOR.Fichiers;
+using ALBELOR.Forms;
+using ALBELOR.Hydraulique.Forms;
+using ALBELOR.Mecanique.Calcul;
+using ALBELOR.Mecanique.ChargesDexploitation;
+using ALBELOR.Mecanique.ModeDePose;
+using ALBELOR.Mecanique.Xml;
+using ALBELOR.Tubes;
+using Xunit;
+
+namespace ALBELOR.Tests
+{
+    public class FormMecaniqueTests
+    {
+        /// <summary>
+        /// The window as the splash opens it, shown.
+        /// </summary>
+        internal static FormMecanique Ouvrir()
+        {
+            var fenetre = new FormMecanique(CatalogueTests.Tubes(), new XmlMecanique().LoadXml());
+            fenetre.Show();
+            Ui.Attendre(() => fenetre.Visible);
+            return fenetre;
+        }
+
+        /// <summary>
+        /// The manufacturer chosen in the filter, the list opened, a row clicked.
+        /// </summary>
+        internal static void ChoisirUnTube(FormMecanique fenetre, string fabricant, int ligne)
+        {
+            fenetre.cBoxFiltreTube.Text = fabricant;
+            Ui.QuandSOuvre<FormPopupFournisseur>(liste => Ui.Cliquer(Ui.Trouver<DataGridView>(liste, "dGViewFournisseur"), ligne));
+            Ui.Trouver<Button>(fenetre, "butOuvrirListeTube").PerformClick();
+        }
+
+        private static string Info(FormMecanique fenetre) => Ui.Trouver<RichTextBox>(fenetre._info, "rtBMessage").Text;
+
+        private static string Texte(FormMecanique fenetre, string nom) => Ui.Trouver<TextBox>(fenetre, nom).Text;
+
+        /// <summary>
+        /// The same inputs computed through the model, as GetFactory fills them.
+        /// </summary>
+        private static CalculMecanique Modele(eModeDePose mode, Tube tube, double hauteur, double largeur)
+        {
+            IModeDePose pose = new ModeDePoseFactory().GetModeDePose(mode);
+            pose.PoidsVolumique = 20;
+            pose.EpaisseurLitDePose = 0.10;
+            pose.HauteurDeCouverture = hauteur;
+            pose.GetTube = tube;
+            pose.ChargesExploitation = new Charges { IsChargesRoulantes = true };
+            if (pose is Tranchee tranchee)
+            {
+                tranchee.LargeurDeTranchee = largeur;
+                tranchee.TypeDeBlindage = eBlindage.C;
+                tranchee.EpaisseurDeBlindage = 0.10;
+                return new CalculMecanique(tranchee);
+            }
+            return new CalculMecanique((Remblai)pose);
+        }
+
+        [Fact]
+        public void UnTubeDuCatalogueRemplitLeTubeEtLesResultatsEnTrancheePuisEnRemblai()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                ChoisirUnTube(fenetre, "PLASTUBO", 0);
+
+                Assert.Equal(new[] { "PLASTUBO", "ANNELO", "PP", "300", "8", "343", "294", "NF 442" },
+                             new[] { fenetre.tBoxFabricant, fenetre.tBoxGamme, fenetre.tBoxType, fenetre.tBoxDN, fenetre.tBoxSN, fenetre.tBoxDext, fenetre.tBoxDint, fenetre.tBoxCertificat }.Select(t => t.Text));
+                Assert.Equal(343, fenetre.GetTube.DiametreExterieur);
+
+                // Trench: 1.50 m cover, automatic width 0.843 m, box shoring chosen for that cover.
+                CalculMecanique tranchee = Modele(eModeDePose.Tranchee, fenetre.GetTube, 1.50, 0.843);
+                Assert.Equal(Math.Round(tranchee.PressionVerticale(), 2).ToString(), Texte(fenetre, "tbPresssionVerticale"));
+                Assert.Equal(Math.Round(tranchee.OvalisationCanalisationD(), 2).ToString(), Texte(fenetre, "tBoxOvalisationLongTerme"));
+                Assert.Equal("Maximum 20" + Divers.CUtil.Unite(Divers.Unité.unMégaPascal), Ui.Trouver<Label>(fenetre, "lblContrainteAdmissible").Text);
+                Assert.Equal(ThemeColor.SuccessColor, fenetre.tBoxContrainteCourtTerme.BackColor);
+                Assert.Contains("La sécurité d'emploi est satisfaite.", Info(fenetre));
+
+                fenetre.rButPoseRemblai.Checked = true;
+
+                Assert.False(fenetre.gBoxTrancheeBlindage.Enabled || fenetre.gBoxGroupSolEnPlace.Enabled || fenetre.gBoxLargeurTranchee.Enabled);
+                CalculMecanique remblai = Modele(eModeDePose.Remblai, fenetre.GetTube, 1.50, 0);
+                Assert.Equal(Math.Round(remblai.PressionVerticale(), 2).ToString(), Texte(fenetre, "tbPresssionVerticale"));
+                Assert.Equal(Math.Round(remblai.OvalisationCanalisationD(), 2).ToString(), Texte(fenetre, "tBoxOvalisationLongTerme"));
+                Assert.Contains("La sécurité d'emploi est satisfaite.", Info(fenetre));
+            }
+        }
+
+        [Fact]
+        public void LaLargeurAutomatiqueSuitLaLargeurMinimale()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                ChoisirUnTube(fenetre, "PLASTUBO", 0);
+                Assert.Equal(0.843m, fenetre.nUpB.Value);
+
+                fenetre.nUpHauteurDeCouverture.Value = 3.00m;
+                Assert.Equal(0.90m, fenetre.nUpB.Value);
+
+                fenetre.chkLargeurDeTRanchee.Checked = false;
+                fenetre.nUpB.Value = 0.85m;
+                Assert.Equal(ThemeColor.FailColor, fenetre.nUpB.BackColor);
+            }
+        }
+
+        [Fact]
+        public void SousHuitDecimetresDeCouvertureLAvertissementEtLeVerdictEchouent()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                ChoisirUnTube(fenetre, "PLASTUBO", 0);
+                fenetre.nUpHauteurDeCouverture.Value = 0.70m;
+
+                Assert.True(Ui.Trouver<PictureBox>(fenetre, "pictureBoxWarningHauteurCouvInf80cm").Visible);
+                Assert.Equal(ThemeColor.FailColor, fenetre.nUpHauteurDeCouverture.BackColor);
+                Assert.Contains("La sécurité d'emploi n'est pas satisfaite.", Info(fenetre));
+            }
+        }
+
+        [Fact]
+        public void UnTubeLibreDevientLeTubeDuProjetEtUnChampVideEstRefuse()
+        {
+            Tube pp300 = CatalogueTests.Tubes()[0];
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                var messages = new List<string>();
+                using (Ui.FermerLesMessages(messages))
+                {
+                    Ui.QuandSOuvre<FormAjoutTubeLibre>(saisie =>
+                    {
+                        Remplir(saisie, pp300);
+                        saisie.tBoxLibreEpaisseurDeCalcul.Text = "";
+                        Ui.Trouver<Button>(saisie, "butValider").PerformClick();
+                        Ui.Attendre(() => messages.Count > 0);
+                        Assert.True(saisie.Visible);
+                        saisie.Close();
+                    });
+                    Ui.Trouver<Button>(fenetre, "butAjouterTube").PerformClick();
+                }
+                Assert.Equal(new[] { "Tous les champs sont requis..." }, messages);
+                Assert.Equal("", fenetre.tBoxFabricant.Text);
+
+                Ui.QuandSOuvre<FormAjoutTubeLibre>(saisie =>
+                {
+                    Remplir(saisie, pp300);
+                    Ui.Trouver<Button>(saisie, "butValider").PerformClick();
+                });
+                Ui.Trouver<Button>(fenetre, "butAjouterTube").PerformClick();
+
+                Assert.Equal("Mode Libre", fenetre.tBoxFabricant.Text);
+                Assert.Equal("Mode Libre", fenetre.GetTube.Fabricant);
+                CalculMecanique tranchee = Modele(eModeDePose.Tranchee, pp300, 1.50, 0.843);
+                Assert.Equal(Math.Round(tranchee.PressionVerticale(), 2).ToString(), Texte(fenetre, "tbPresssionVerticale"));
+            }
+        }
+
+        private static void Remplir(FormAjoutTubeLibre saisie, Tube tube)
+        {
+            foreach (var propriete in typeof(Tube).GetProperties().Where(p => p.Name != "Fabricant"))
+                Ui.Trouver<TextBox>(saisie, "tBoxLibre" + propriete.Name).Text = propriete.GetValue(tube).ToString();
+        }
+    }
+}

@@ -112,6 +112,12 @@ namespace ALBELOR.Tests
                 Assert.Equal("5 tubes chargés", splash.label_Progress.Text);
                 Assert.Equal(5, splash.Tubes.Count);
                 Assert.True(File.Exists(DansSystem));
+
+                // Each module opens from its button with the loaded lists; closing the last ends the start.
+                splash.butHydraulique.PerformClick();
+                Assert.False(splash.Visible);
+                System.Windows.Forms.Application.OpenForms.OfType<ALBELOR.Forms.FormHydraulique>().Single().Close();
+                Assert.True(splash.IsDisposed || !splash.Visible);
             }
         }
     }

@@ -130,5 +130,16 @@ namespace ALBELOR.Tests
                 Assert.Equal(Math.Round(Debit(271, 0.5)), Cellule(fenetre, 0, Colonne(fenetre, "dDebit")));
             }
         }
+
+        [Fact]
+        public void LAideHydrauliqueSuitLesChamps()
+        {
+            using (FormHydraulique fenetre = Ouvrir())
+            {
+                Ui.Declencher(Ui.Trouver<ComboBox>(fenetre, "cBoxTauxDeRemplissage"), "GotFocus");
+                Assert.Equal("Taux de remplissage", Ui.Trouver<RichTextBox>(fenetre._help, "rtBTitle").Text);
+                Assert.Equal("70", Ui.Trouver<ComboBox>(fenetre, "cBoxTauxDeRemplissage").Text);
+            }
+        }
     }
 }

@@ -159,6 +159,98 @@ namespace ALBELOR.Tests
             }
         }
 
+        [Fact]
+        public void LAideEtLesAvertissementsSuiventLesChamps()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                Ui.Declencher(fenetre.nUpHauteurDeCouverture, "GotFocus");
+                Assert.Equal("Hauteur de couverture", Ui.Trouver<RichTextBox>(fenetre._help, "rtBTitle").Text);
+                Assert.StartsWith("Hauteur de remblai", Ui.Trouver<RichTextBox>(fenetre._tooltip, "rtBMessage").Text);
+
+                fenetre.nUpPoidsVolumique.Text = "";
+                Assert.Equal("Le Poids Volumique est absolument requis.", Info(fenetre));
+            }
+        }
+
+        [Fact]
+        public void LeDessinSuitLeModeDePoseEtLaNappe()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                ChoisirUnTube(fenetre, "PLASTUBO", 0);
+                fenetre.chkBoxNappePhreatique.Checked = true;
+                fenetre.nUpHauteurNappePhreatique.Value = 0.50m;
+                Assert.True(fenetre.Canalisation.ParamNappe.IsNappe);
+                Assert.Equal(0.50, fenetre.Canalisation.ParamNappe.Hauteur);
+                Assert.Equal(AffichageCana.eTypeDePose.tpPoseEnTranchée, fenetre.Canalisation.ParamPose.TypeDePose);
+
+                fenetre.rButPoseRemblai.Checked = true;
+                Assert.Equal(AffichageCana.eTypeDePose.tpPoseEnRemblai, fenetre.Canalisation.ParamPose.TypeDePose);
+            }
+        }
+
+        [Fact]
+        public void LeLogoDuMembreSAjouteSeRetireEtResteEnMemoire()
+        {
+            string logo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logo-membre.png");
+            using (var image = new System.Drawing.Bitmap(60, 30)) image.Save(logo);
+            GlobalProjet.ClsWindows.WriteRegistry("LogoMembre", "");
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                Button bouton = Ui.Trouver<Button>(fenetre, "butAjouter");
+                Ui.ChoisirLeFichier(logo);
+                bouton.PerformClick();
+                Assert.Equal("X", bouton.Text);
+                Assert.NotNull(Ui.Trouver<PictureBox>(fenetre, "pBoxLogoMembre").Image);
+                Assert.Equal(logo, GlobalProjet.ClsWindows.ReadRegistry("LogoMembre", ""));
+            }
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                Button bouton = Ui.Trouver<Button>(fenetre, "butAjouter");
+                Assert.Equal("X", bouton.Text);
+                bouton.PerformClick();
+                Assert.Equal("+", bouton.Text);
+                Assert.Null(Ui.Trouver<PictureBox>(fenetre, "pBoxLogoMembre").Image);
+                Assert.Equal("", GlobalProjet.ClsWindows.ReadRegistry("LogoMembre", ""));
+            }
+        }
+
+        [Fact]
+        public void UtilisateurEntrepriseEtFabricantSontRetenusDUneFoisALAutre()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                fenetre.tBoxNomUtilisateur.Text = "Jeanne";
+                Ui.Declencher(fenetre.tBoxNomUtilisateur, "Leave");
+                fenetre.tBoxEntreprise.Text = "Bureau d'études";
+                Ui.Declencher(fenetre.tBoxEntreprise, "Leave");
+                fenetre.cBoxFiltreTube.SelectedIndex = fenetre.cBoxFiltreTube.FindStringExact("TUBOREX");
+            }
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                Assert.Equal("Jeanne", fenetre.tBoxNomUtilisateur.Text);
+                Assert.Equal("Bureau d'études", fenetre.tBoxEntreprise.Text);
+                Assert.Equal("TUBOREX", fenetre.cBoxFiltreTube.Text);
+            }
+        }
+
+        [Fact]
+        public void LaFenetreAProposDonneLaVersion()
+        {
+            using (FormMecanique fenetre = Ouvrir())
+            {
+                string version = null;
+                Ui.QuandSOuvre<FormApropos>(apropos =>
+                {
+                    version = Ui.Trouver<Label>(apropos, "lblVersion").Text;
+                    Ui.Trouver<Button>(apropos, "butFermer").PerformClick();
+                });
+                Ui.Trouver<ToolStrip>(fenetre, "toolStrip1").Items["butAbout"].PerformClick();
+                Assert.Equal("Version " + Fic.Version.ClsVersion.GetInstance().AppVers, version);
+            }
+        }
+
         private static void Remplir(FormAjoutTubeLibre saisie, Tube tube)
         {
             foreach (var propriete in typeof(Tube).GetProperties().Where(p => p.Name != "Fabricant"))

@@ -97,6 +97,13 @@ namespace ALBELOR.Tests
             });
 
         /// <summary>
+        /// Raises one of the control's own events (GotFocus, Leave...) as the user's action does.
+        /// </summary>
+        internal static void Declencher(Control controle, string evenement) =>
+            typeof(Control).GetMethod("On" + evenement, BindingFlags.NonPublic | BindingFlags.Instance)
+                           .Invoke(controle, new object[] { EventArgs.Empty });
+
+        /// <summary>
         /// A click on a cell of the grid, as the user makes it.
         /// </summary>
         internal static void Cliquer(DataGridView grille, int ligne) =>

@@ -34,7 +34,8 @@ namespace ALBELOR.Forms
 
             Load += (o, e) =>
             {
-        
+                GenererToolTip();
+
                 // Setting this raises CheckedChanged, which fills the tube combo sorted by
                 // manufacturer before the saved manufacturer is restored below.
                 rButTubeFabricant.Checked = true;

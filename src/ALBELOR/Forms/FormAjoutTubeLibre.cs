@@ -17,7 +17,6 @@ namespace ALBELOR.Forms
     {
         #region Attributs privés
         private readonly FormMecanique _parent;
-        private readonly FormDialog _info;
         private readonly FormDialog _help;
         private readonly FormDialog _tooltip;
         private readonly List<XmlMecanique> _xmlMecaniques;
@@ -31,7 +30,6 @@ namespace ALBELOR.Forms
         {
             InitializeComponent();
             _parent = parent;
-            _info = info;
             _help = help;
             _tooltip = tooltip;
             _xmlMecaniques = xmlMecaniques;

@@ -267,8 +267,9 @@ namespace ALBELOR.Forms
             // 
             // rButEauxUsees
             // 
-            this.rButEauxUsees.AutoSize = true;
+            this.rButEauxUsees.AutoSize = false;
             this.rButEauxUsees.Location = new System.Drawing.Point(170, 56);
+            this.rButEauxUsees.Size = new System.Drawing.Size(95, 17);
             this.rButEauxUsees.UseVisualStyleBackColor = true;
             this.rButEauxUsees.Name = "rButEauxUsees";
             this.rButEauxUsees.TabIndex = 21;
@@ -276,8 +277,9 @@ namespace ALBELOR.Forms
             // 
             // rButEauxPluviales
             // 
-            this.rButEauxPluviales.AutoSize = true;
+            this.rButEauxPluviales.AutoSize = false;
             this.rButEauxPluviales.Location = new System.Drawing.Point(270, 56);
+            this.rButEauxPluviales.Size = new System.Drawing.Size(120, 17);
             this.rButEauxPluviales.UseVisualStyleBackColor = true;
             this.rButEauxPluviales.Name = "rButEauxPluviales";
             this.rButEauxPluviales.TabIndex = 22;
@@ -311,8 +313,9 @@ namespace ALBELOR.Forms
             // 
             // rButInconnuDebit
             // 
-            this.rButInconnuDebit.AutoSize = true;
+            this.rButInconnuDebit.AutoSize = false;
             this.rButInconnuDebit.Location = new System.Drawing.Point(8, 20);
+            this.rButInconnuDebit.Size = new System.Drawing.Size(70, 17);
             this.rButInconnuDebit.UseVisualStyleBackColor = true;
             this.rButInconnuDebit.Name = "rButInconnuDebit";
             this.rButInconnuDebit.TabIndex = 26;
@@ -320,8 +323,9 @@ namespace ALBELOR.Forms
             // 
             // rButInconnuPente
             // 
-            this.rButInconnuPente.AutoSize = true;
+            this.rButInconnuPente.AutoSize = false;
             this.rButInconnuPente.Location = new System.Drawing.Point(80, 20);
+            this.rButInconnuPente.Size = new System.Drawing.Size(70, 17);
             this.rButInconnuPente.UseVisualStyleBackColor = true;
             this.rButInconnuPente.Name = "rButInconnuPente";
             this.rButInconnuPente.TabIndex = 27;
@@ -329,8 +333,9 @@ namespace ALBELOR.Forms
             // 
             // rButInconnuDiametre
             // 
-            this.rButInconnuDiametre.AutoSize = true;
-            this.rButInconnuDiametre.Location = new System.Drawing.Point(150, 20);
+            this.rButInconnuDiametre.AutoSize = false;
+            this.rButInconnuDiametre.Location = new System.Drawing.Point(152, 20);
+            this.rButInconnuDiametre.Size = new System.Drawing.Size(90, 17);
             this.rButInconnuDiametre.UseVisualStyleBackColor = true;
             this.rButInconnuDiametre.Name = "rButInconnuDiametre";
             this.rButInconnuDiametre.TabIndex = 28;
@@ -348,8 +353,9 @@ namespace ALBELOR.Forms
             // 
             // rButLitreParSeconde
             // 
-            this.rButLitreParSeconde.AutoSize = true;
+            this.rButLitreParSeconde.AutoSize = false;
             this.rButLitreParSeconde.Location = new System.Drawing.Point(8, 20);
+            this.rButLitreParSeconde.Size = new System.Drawing.Size(80, 17);
             this.rButLitreParSeconde.UseVisualStyleBackColor = true;
             this.rButLitreParSeconde.Name = "rButLitreParSeconde";
             this.rButLitreParSeconde.TabIndex = 30;
@@ -357,8 +363,9 @@ namespace ALBELOR.Forms
             // 
             // rButMetreCubeParHeure
             // 
-            this.rButMetreCubeParHeure.AutoSize = true;
+            this.rButMetreCubeParHeure.AutoSize = false;
             this.rButMetreCubeParHeure.Location = new System.Drawing.Point(8, 44);
+            this.rButMetreCubeParHeure.Size = new System.Drawing.Size(80, 17);
             this.rButMetreCubeParHeure.UseVisualStyleBackColor = true;
             this.rButMetreCubeParHeure.Name = "rButMetreCubeParHeure";
             this.rButMetreCubeParHeure.TabIndex = 31;
@@ -388,8 +395,9 @@ namespace ALBELOR.Forms
             // 
             // rButTubeFabricant
             // 
-            this.rButTubeFabricant.AutoSize = true;
+            this.rButTubeFabricant.AutoSize = false;
             this.rButTubeFabricant.Location = new System.Drawing.Point(72, 18);
+            this.rButTubeFabricant.Size = new System.Drawing.Size(84, 17);
             this.rButTubeFabricant.UseVisualStyleBackColor = true;
             this.rButTubeFabricant.Name = "rButTubeFabricant";
             this.rButTubeFabricant.TabIndex = 34;
@@ -397,8 +405,9 @@ namespace ALBELOR.Forms
             // 
             // rButTubeGammeProduit
             // 
-            this.rButTubeGammeProduit.AutoSize = true;
+            this.rButTubeGammeProduit.AutoSize = false;
             this.rButTubeGammeProduit.Location = new System.Drawing.Point(158, 18);
+            this.rButTubeGammeProduit.Size = new System.Drawing.Size(84, 17);
             this.rButTubeGammeProduit.UseVisualStyleBackColor = true;
             this.rButTubeGammeProduit.Name = "rButTubeGammeProduit";
             this.rButTubeGammeProduit.TabIndex = 35;
@@ -406,8 +415,9 @@ namespace ALBELOR.Forms
             // 
             // rButTubeType
             // 
-            this.rButTubeType.AutoSize = true;
+            this.rButTubeType.AutoSize = false;
             this.rButTubeType.Location = new System.Drawing.Point(250, 18);
+            this.rButTubeType.Size = new System.Drawing.Size(70, 17);
             this.rButTubeType.UseVisualStyleBackColor = true;
             this.rButTubeType.Name = "rButTubeType";
             this.rButTubeType.TabIndex = 36;

@@ -431,8 +431,9 @@ namespace ALBELOR.Forms
             // 
             // rButTubeFabricant
             // 
-            this.rButTubeFabricant.AutoSize = true;
+            this.rButTubeFabricant.AutoSize = false;
             this.rButTubeFabricant.Location = new System.Drawing.Point(72, 18);
+            this.rButTubeFabricant.Size = new System.Drawing.Size(84, 17);
             this.rButTubeFabricant.UseVisualStyleBackColor = true;
             this.rButTubeFabricant.Name = "rButTubeFabricant";
             this.rButTubeFabricant.TabIndex = 23;
@@ -440,8 +441,9 @@ namespace ALBELOR.Forms
             // 
             // rButTubeGammeProduit
             // 
-            this.rButTubeGammeProduit.AutoSize = true;
+            this.rButTubeGammeProduit.AutoSize = false;
             this.rButTubeGammeProduit.Location = new System.Drawing.Point(158, 18);
+            this.rButTubeGammeProduit.Size = new System.Drawing.Size(84, 17);
             this.rButTubeGammeProduit.UseVisualStyleBackColor = true;
             this.rButTubeGammeProduit.Name = "rButTubeGammeProduit";
             this.rButTubeGammeProduit.TabIndex = 24;
@@ -449,8 +451,9 @@ namespace ALBELOR.Forms
             // 
             // rButTubeType
             // 
-            this.rButTubeType.AutoSize = true;
+            this.rButTubeType.AutoSize = false;
             this.rButTubeType.Location = new System.Drawing.Point(250, 18);
+            this.rButTubeType.Size = new System.Drawing.Size(70, 17);
             this.rButTubeType.UseVisualStyleBackColor = true;
             this.rButTubeType.Name = "rButTubeType";
             this.rButTubeType.TabIndex = 25;
@@ -778,8 +781,9 @@ namespace ALBELOR.Forms
             // 
             // rButPoseTranchee
             // 
-            this.rButPoseTranchee.AutoSize = true;
+            this.rButPoseTranchee.AutoSize = false;
             this.rButPoseTranchee.Location = new System.Drawing.Point(10, 20);
+            this.rButPoseTranchee.Size = new System.Drawing.Size(120, 17);
             this.rButPoseTranchee.TabStop = true;
             this.rButPoseTranchee.UseVisualStyleBackColor = true;
             this.rButPoseTranchee.Name = "rButPoseTranchee";
@@ -790,8 +794,9 @@ namespace ALBELOR.Forms
             // 
             // rButPoseRemblai
             // 
-            this.rButPoseRemblai.AutoSize = true;
+            this.rButPoseRemblai.AutoSize = false;
             this.rButPoseRemblai.Location = new System.Drawing.Point(10, 44);
+            this.rButPoseRemblai.Size = new System.Drawing.Size(120, 17);
             this.rButPoseRemblai.UseVisualStyleBackColor = true;
             this.rButPoseRemblai.Name = "rButPoseRemblai";
             this.rButPoseRemblai.TabIndex = 61;

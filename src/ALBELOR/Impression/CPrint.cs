@@ -461,8 +461,8 @@ namespace ALBELOR.Impression
                 lstRefProjet = GetDisplayName<ReferencesDuProjet>();
                 lstRefProjetValeur.Add(refernceProjet.NomProjet);
                 lstRefProjetValeur.Add(refernceProjet.NomUtilisateur);
-                lstRefProjetValeur.Add(refernceProjet.MaitreOeuvre);
                 lstRefProjetValeur.Add(refernceProjet.Entreprise);
+                lstRefProjetValeur.Add(refernceProjet.MaitreOeuvre);
                 lstRefProjetValeur.Add(refernceProjet.Date.ToString("dd/MM/yyyy"));
             }
 

@@ -19,7 +19,6 @@ namespace ALBELOR
         private List<Tube> _tubes = new List<Tube>();
         private List<XmlMecanique> _xmlMecaniques = new List<XmlMecanique>();
         private List<XmlHydraulique> _xmlHydrauliques = new List<XmlHydraulique>();
-        private int _modulesOuverts;
         #endregion
 
         #region ======================== public members =====================================
@@ -55,15 +54,12 @@ namespace ALBELOR
         }
 
         /// <summary>
-        /// The splash hides while a module is open; closing the last module ends the program.
+        /// The splash hides while a module is open, so that module is the last window: closing it
+        /// ends the program.
         /// </summary>
         private void OuvrirModule(Form module)
         {
-            _modulesOuverts++;
-            module.FormClosed += (o, e) =>
-            {
-                if (--_modulesOuverts == 0) Close();
-            };
+            module.FormClosed += (o, e) => Close();
             Hide();
             module.Show();
         }

@@ -66,7 +66,7 @@ namespace ALBELOR.Forms
             cBoxTauxDeRemplissage.SelectedItem = _hypotheses.TauxDeRemplissage;
             chkBoxRugositeRecommandee.Checked = _hypotheses.RugositeRecommandeeChecked;
             rButEauxUsees.Checked = true;
-            tBoxRugosite.Text = _hypotheses.Rugosite.ToString();
+            ChoisirLaRugosite();
             rButInconnuDebit.Checked = _hypotheses.EInconnu == eInconnu.Débit;
             rButLitreParSeconde.Checked = _hypotheses.EDebitUnite == eDebitUnite.LitreParSeconde;
         }

@@ -32,6 +32,16 @@ namespace ALBELOR.Tests
             return K * Math.Pow(rh, 2.0 / 3.0) * Math.Sqrt(pentePourCent / 100) * aire * 1000;
         }
 
+        /// <summary>
+        /// The same formula solved for the slope of a given flow (l/s), in per mille rounded as
+        /// CCanalisation rounds it; the window shows it in %.
+        /// </summary>
+        private static double PentePourCent(double diametre, double debit)
+        {
+            var (aire, rh) = Section(diametre);
+            return Math.Round(Math.Pow(debit / 1000 / aire / (K * Math.Pow(rh, 2.0 / 3.0)), 2) * 1000) / 10;
+        }
+
         private static FormHydraulique Ouvrir()
         {
             var fenetre = new FormHydraulique(CatalogueTests.Tubes(), new XmlHydraulique().LoadXml());
@@ -66,9 +76,7 @@ namespace ALBELOR.Tests
                 fenetre.dGViewCalcul.Rows.Clear();
                 fenetre.dGViewCalcul.Rows.Add("2", "50", "", "", "", "300", "");
                 Calculer(fenetre);
-                var (aire, rh) = Section(300);
-                double pentePourMille = Math.Round(Math.Pow(0.050 / aire / (K * Math.Pow(rh, 2.0 / 3.0)), 2) * 1000);
-                Assert.Equal(pentePourMille / 10, Cellule(fenetre, 0, Colonne(fenetre, "dPente")));
+                Assert.Equal(PentePourCent(300, 50), Cellule(fenetre, 0, Colonne(fenetre, "dPente")));
 
                 Choisir(fenetre, "rButInconnuDiametre");
                 fenetre.dGViewCalcul.Rows.Clear();
@@ -95,8 +103,7 @@ namespace ALBELOR.Tests
                 fenetre.dGViewCalcul.Rows.Clear();
                 fenetre.dGViewCalcul.Rows.Add("2", "180", "", "", "", "300", "");
                 Calculer(fenetre);
-                var (aire, rh) = Section(300);
-                Assert.Equal(Math.Round(Math.Pow(0.050 / aire / (K * Math.Pow(rh, 2.0 / 3.0)), 2) * 1000) / 10, Cellule(fenetre, 0, Colonne(fenetre, "dPente")));
+                Assert.Equal(PentePourCent(300, 50), Cellule(fenetre, 0, Colonne(fenetre, "dPente")));
             }
         }
 

@@ -22,14 +22,7 @@ namespace ALBELOR.Tests
         /// <summary>
         /// A PP corrugated SN8 DN 300 tube, the first row of the sample catalogue.
         /// </summary>
-        internal static Tube TubePP300() => new Tube
-        {
-            Fabricant = "PLASTUBO", GammeProduit = "ANNELO", Type = "PP", DiametreNominal = 300, ClasseDeRigidite = 8,
-            DiametreInterieur = 294, DiametreExterieur = 343, Certificat = "NF 442", DiametreAxeNeutre = 318,
-            EpaisseurDeCalcul = 15, DefautInitialDeForme = 1.5, CoefficientDeFluage = 0.5, ContrainteAdmissible = 24,
-            CoefficientDeConcentrationDesContraintes = 1, OvalisationAdmissibleCourtTerme = 5,
-            OvalisationAdmissibleLongTerme = 8, CoefficientDePoisson = 0.4, CoefficientDamplificationDeContrainte = 1
-        };
+        internal static Tube TubePP300() => CatalogueTests.Tubes()[0];
 
         /// <summary>
         /// Fills a laying mode from the factory as FormMecanique.RecupererDonneesProduit fills it.

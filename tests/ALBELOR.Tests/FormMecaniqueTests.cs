@@ -119,6 +119,17 @@ namespace ALBELOR.Tests
                 Assert.True(Ui.Trouver<PictureBox>(fenetre, "pictureBoxWarningHauteurCouvInf80cm").Visible);
                 Assert.Equal(ThemeColor.FailColor, fenetre.nUpHauteurDeCouverture.BackColor);
                 Assert.Contains("La sécurité d'emploi n'est pas satisfaite.", Info(fenetre));
+
+                // Both warnings beside the results are shown whole, wrapped inside their panel.
+                Label avertissement = Ui.Trouver<Label>(fenetre, "labelWarningHauteurCouvInf80cm"), message = Ui.Trouver<Label>(fenetre, "lblMessage");
+                Assert.StartsWith("Attention: la largeur minimale calculée (0) est nulle.", message.Text);
+                foreach (Label texte in new[] { avertissement, message })
+                {
+                    Assert.True(texte.Visible);
+                    Assert.InRange(texte.Right, 0, texte.Parent.ClientSize.Width);
+                    Assert.InRange(texte.GetPreferredSize(new System.Drawing.Size(texte.Width, 0)).Height, 0, texte.Height);
+                }
+                Assert.True(avertissement.Bottom <= message.Top && message.Bottom <= Ui.Trouver<LinkLabel>(fenetre, "linkLabel3").Top);
             }
         }
 

@@ -1713,7 +1713,7 @@ namespace ALBELOR.Forms
             this.labelWarningHauteurCouvInf80cm.AutoSize = false;
             this.labelWarningHauteurCouvInf80cm.ForeColor = System.Drawing.Color.Red;
             this.labelWarningHauteurCouvInf80cm.Location = new System.Drawing.Point(42, 5);
-            this.labelWarningHauteurCouvInf80cm.Size = new System.Drawing.Size(270, 32);
+            this.labelWarningHauteurCouvInf80cm.Size = new System.Drawing.Size(175, 32);
             this.labelWarningHauteurCouvInf80cm.Visible = false;
             this.labelWarningHauteurCouvInf80cm.Name = "labelWarningHauteurCouvInf80cm";
             this.labelWarningHauteurCouvInf80cm.TabIndex = 156;
@@ -1723,7 +1723,7 @@ namespace ALBELOR.Forms
             // 
             this.lblMessage.AutoSize = false;
             this.lblMessage.Location = new System.Drawing.Point(5, 45);
-            this.lblMessage.Size = new System.Drawing.Size(310, 120);
+            this.lblMessage.Size = new System.Drawing.Size(207, 120);
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.TabIndex = 157;
             this.lblMessage.Text = "";

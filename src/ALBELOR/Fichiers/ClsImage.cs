@@ -17,8 +17,8 @@ namespace ALBELOR.Fichiers
             if (conserverLesProportions)
             {
                 double ratio = Math.Min((double)width / image.Width, (double)height / image.Height);
-                largeur = Math.Max(1, (int)(image.Width * ratio));
-                hauteur = Math.Max(1, (int)(image.Height * ratio));
+                largeur = (int)(image.Width * ratio);
+                hauteur = (int)(image.Height * ratio);
             }
 
             Bitmap bitmap = new Bitmap(Math.Max(1, largeur), Math.Max(1, hauteur));

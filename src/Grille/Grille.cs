@@ -103,8 +103,8 @@ namespace Grille
 
             Point Origin = new Point(origin.X + headerColumnSize.Width, origin.Y);
 
-            GenerateGrid(g, textColor, backColor, borderColor, Origin, RowColumnTab, rowList,
-                stringFormat, borderWidth, font);
+            Point finPremiereListe = GenerateGrid(g, textColor, backColor, borderColor, Origin, RowColumnTab, rowList,
+                stringFormat, borderWidth, font)[1];
 
             // The third column starts after one header width plus one value width, back at the
             // original top.
@@ -118,12 +118,11 @@ namespace Grille
             // column.
             Origin = new Point(Origin.X + headerColumnSize.Width, origin.Y);
 
-            // The returned point lies below the last row of the second value list only; if the
-            // first list is longer, its rows end lower.
+            // The returned point lies below the longer of the two value lists.
             Origin = GenerateGrid(g, textColor, backColor, borderColor, Origin, RowColumnTab,
                 rowList2, stringFormat, borderWidth, font)[1];
 
-            return Origin;
+            return new Point(Origin.X, Math.Max(Origin.Y, finPremiereListe.Y));
         }
 
 
@@ -155,6 +154,7 @@ namespace Grille
             p.Width = 0;
 
             g.DrawRectangle(p, rect);
+            p.Dispose();
 
             //-------------  Dessin de l'image -------------------------
             g.DrawImage(image, rect);
@@ -479,16 +479,17 @@ namespace Grille
 
             p.Width = 2;
 
-            // The fill below is drawn after the border and covers its inner half; only the outer
-            // half of the line stays visible.
-            g.DrawRectangle(p, rect3);
-
             Region rg = new Region(rect3);
 
             g.FillRegion(b, rg);
 
+            // The border is drawn over the fill, so the whole 2-pixel line stays visible.
+            g.DrawRectangle(p, rect3);
+
             // Text is clipped to the cell rectangle.
             g.DrawString(text, font, b1, rect3, strF);
+
+            p.Dispose(); b.Dispose(); b1.Dispose(); strF.Dispose(); rg.Dispose();
         }
 
 
@@ -496,8 +497,7 @@ namespace Grille
             StringFormat stringFormat, Color textColor, Color backColor,
             Color borderColor, float borderWidth, Font font)
         {
-            // Pens, brushes and regions created here are never disposed; each cell allocates new
-            // GDI objects.
+            // Pens, brushes and regions created here are disposed once the cell is drawn.
             Pen p = new Pen(borderColor);
             SolidBrush b = new SolidBrush(backColor);
             SolidBrush b1 = new SolidBrush(textColor);
@@ -506,13 +506,16 @@ namespace Grille
 
             p.Width = borderWidth;
 
-            g.DrawRectangle(p, rect3);
-
             Region rg = new Region(rect3);
 
             g.FillRegion(b, rg);
 
+            // The border is drawn over the fill, as in the cell above.
+            g.DrawRectangle(p, rect3);
+
             g.DrawString(text, font, b1, rect3, stringFormat);
+
+            p.Dispose(); b.Dispose(); b1.Dispose(); rg.Dispose();
         }
 
 

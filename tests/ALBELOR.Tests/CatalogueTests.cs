@@ -55,6 +55,11 @@ namespace ALBELOR.Tests
                 List<Tube> tubes = Ui.Attendre(new Tube(splash).ChargerLesDonneesAsync());
 
                 Assert.Equal(Lignes, tubes.Select(Valeurs).ToArray());
+
+                // The other loader, file by file in parallel, reads the same values (in any order).
+                List<Tube> enParallele = Ui.Attendre(Task.Run(() => new Tube(splash).ChargerLesDonnees()));
+                Assert.Equal(Lignes.Select(l => string.Join(";", l)).OrderBy(l => l),
+                             enParallele.Select(t => string.Join(";", Valeurs(t))).OrderBy(l => l));
             }
         }
 

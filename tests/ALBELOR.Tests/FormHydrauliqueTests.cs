@@ -1,6 +1,9 @@
 using System;
 using System.Windows.Forms;
+using ALBELOR.Dialogue;
+using ALBELOR.Données.Hydraulique;
 using ALBELOR.Forms;
+using ALBELOR.GlobalProjet;
 using ALBELOR.Hydraulique.Forms;
 using ALBELOR.Mecanique.Xml;
 using Xunit;
@@ -122,6 +125,20 @@ namespace ALBELOR.Tests
         }
 
         [Fact]
+        public void UnePenteSeRelitTelleQuelleEtLAutocurageVientDeLaVitesseOuDeLaPente()
+        {
+            Assert.Equal(0.5, new CCanalisation { Pente = 0.5 }.Pente);
+
+            // DN 200 full at 1 %: about 1.2 m/s and a slope over 1/DN, so the pipe self-cleans.
+            var canalisation = new CCanalisation(new FormDialog())
+            {
+                DiamètreIntérieur = 200, Pente = 1, ModeDeCalculCanalisation = eModeDeCalculCanalisation.mccCalculDuDébit
+            };
+            Assert.True(canalisation.TestVitesse("Tronçon 1", false));
+            Assert.True(canalisation.AutoCurage);
+        }
+
+        [Fact]
         public void UnTubeDuCatalogueRemplitLaLigneCouranteEtLaRecalcule()
         {
             using (FormHydraulique fenetre = Ouvrir())
@@ -146,6 +163,10 @@ namespace ALBELOR.Tests
                 Ui.Declencher(Ui.Trouver<ComboBox>(fenetre, "cBoxTauxDeRemplissage"), "GotFocus");
                 Assert.Equal("Taux de remplissage", Ui.Trouver<RichTextBox>(fenetre._help, "rtBTitle").Text);
                 Assert.Equal("70", Ui.Trouver<ComboBox>(fenetre, "cBoxTauxDeRemplissage").Text);
+
+                var pente = (DataGridViewTextBoxColumn)fenetre.dGViewCalcul.Columns["dPente"];
+                ClsToolTip.AfficherLaDescriptionDuChamp("Pente", "Pente du tronçon en %", pente);
+                Assert.Equal("Pente du tronçon en %", pente.ToolTipText);
             }
         }
     }

@@ -181,6 +181,19 @@ namespace ALBELOR.Tests
 
                 fenetre.nUpPoidsVolumique.Text = "";
                 Assert.Equal("Le Poids Volumique est absolument requis.", Info(fenetre));
+                // Filled again, the field is no longer marked as failing.
+                fenetre.nUpPoidsVolumique.Text = "18";
+                Assert.Equal(ThemeColor.SuccessColor, fenetre.nUpPoidsVolumique.BackColor);
+
+                // The shortcut's dialog has no parent window to stack beside: it opens where it is.
+                var messages = new List<string>();
+                using (Ui.FermerLesMessages(messages))
+                {
+                    Dialogue.FormDialog.Message("Message", Dialogue.FormDialog.eNotificationType.Info, System.Drawing.Color.White);
+                    Ui.Attendre(() => Application.OpenForms.OfType<Dialogue.FormDialog>().Any(f => Ui.Trouver<RichTextBox>(f, "rtBMessage").Text == "Message"));
+                }
+                Assert.Empty(messages);
+                Application.OpenForms.OfType<Dialogue.FormDialog>().Single(f => Ui.Trouver<RichTextBox>(f, "rtBMessage").Text == "Message").Close();
             }
         }
 
@@ -198,6 +211,22 @@ namespace ALBELOR.Tests
 
                 fenetre.rButPoseRemblai.Checked = true;
                 Assert.Equal(AffichageCana.eTypeDePose.tpPoseEnRemblai, fenetre.Canalisation.ParamPose.TypeDePose);
+
+                // The H dimension of the embankment runs from the ground line (the red line) down
+                // to the pipe top (the blue circle): black strokes stand between the two.
+                fenetre.chkBoxNappePhreatique.Checked = false;
+                using (var dessin = new System.Drawing.Bitmap(fenetre.ucDessinCanalisation1.PBTaille.Width, fenetre.ucDessinCanalisation1.PBTaille.Height))
+                {
+                    fenetre.ucDessinCanalisation1.GetBitmap(dessin, false);
+                    Func<Func<System.Drawing.Color, bool>, IEnumerable<System.Drawing.Point>> pixels = couleur =>
+                        from x in Enumerable.Range(0, dessin.Width) from y in Enumerable.Range(0, dessin.Height)
+                        where couleur(dessin.GetPixel(x, y)) select new System.Drawing.Point(x, y);
+                    int sol = pixels(c => c.R > 200 && c.G < 60 && c.B < 60).Min(p => p.Y);
+                    var tuyau = pixels(c => c.B > 200 && c.R < 60 && c.G < 60).ToList();
+                    int dessusDuTuyau = tuyau.Min(p => p.Y), droiteDuTuyau = tuyau.Max(p => p.X);
+                    Assert.Contains(pixels(c => c.R < 60 && c.G < 60 && c.B < 60),
+                                    p => p.X > droiteDuTuyau && p.Y > sol + 2 && p.Y < dessusDuTuyau - 2);
+                }
             }
         }
 
@@ -225,6 +254,16 @@ namespace ALBELOR.Tests
                 Assert.Null(Ui.Trouver<PictureBox>(fenetre, "pBoxLogoMembre").Image);
                 Assert.Equal("", GlobalProjet.ClsWindows.ReadRegistry("LogoMembre", ""));
             }
+
+            // The same toggle through the buttons handed in: "+" adds, "X" removes.
+            var ajouter = new Button { Text = "+" };
+            var membre = new Fournisseurs.Membres.Membre();
+            Ui.ChoisirLeFichier(logo);
+            membre.AjouterLogoMembre(ajouter, new PictureBox(), new Label());
+            Assert.Equal("X", ajouter.Text);
+            membre.AjouterLogoMembre(ajouter, new PictureBox(), new Label());
+            Assert.Equal("+", ajouter.Text);
+            Assert.Equal("", GlobalProjet.ClsWindows.ReadRegistry("LogoMembre", ""));
         }
 
         [Fact]

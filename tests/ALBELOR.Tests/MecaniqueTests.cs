@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using ALBELOR.Fichiers;
 using ALBELOR.Mecanique.Calcul;
 using ALBELOR.Mecanique.ChargesDexploitation;
@@ -107,6 +108,32 @@ namespace ALBELOR.Tests
             Assert.Equal(1.45, resultats.ContrainteCourtTerme);
             Assert.Equal(0.71, resultats.OvalisationLongTerme);
             Assert.Equal("La sécurité d'emploi est satisfaite.", resultats.ConclureLesResultats(out _));
+        }
+
+        [Fact]
+        public void AuDelaDUnRapportDeVingtSixLeRetraitDuBlindageNeReduitPlusRien()
+        {
+            // (0.843 - 0.343) m free width over a 0.01 m shoring: a ratio of 50, past 26.
+            Resultats[] parRetrait = new[] { eRetrait.Cas1, eRetrait.Cas3 }.Select(retrait =>
+            {
+                var tranchee = (Tranchee)Remplir(eModeDePose.Tranchee, TubePP300(), 1.50);
+                tranchee.TypeDeBlindage = eBlindage.C;
+                tranchee.EpaisseurDeBlindage = 0.01;
+                tranchee.ModeDeRetraitDuBlindage = retrait;
+                return Calculer(tranchee);
+            }).ToArray();
+            Assert.Equal(parRetrait[0].PressionMoyenneDetreinte, parRetrait[1].PressionMoyenneDetreinte);
+            Assert.Equal(parRetrait[0].ContrainteCourtTerme, parRetrait[1].ContrainteCourtTerme);
+        }
+
+        [Fact]
+        public void UnTubeRigideGardeSaContrainteMaximale()
+        {
+            Tube rigide = TubePP300();
+            rigide.ClasseDeRigidite = 500;   // the rigidity criterion is then positive
+            var calcul = new CalculMecanique((Remblai)Remplir(eModeDePose.Remblai, rigide, 1.50));
+            Assert.True(calcul.ContrainteMaximale() > 0);
+            Assert.Equal(calcul.ContrainteMaximale() / 1.25, calcul.ContrainteUltimeCourtTerme());
         }
 
         [Theory]

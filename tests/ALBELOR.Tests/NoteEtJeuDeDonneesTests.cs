@@ -56,8 +56,19 @@ namespace ALBELOR.Tests
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormPrint);
 
                 FormMecaniqueTests.ChoisirUnTube(fenetre, "PLASTUBO", 0);
+                // A member logo that is not an image is reported and left out of the note.
+                string pasUneImage = Path.Combine(Path.GetTempPath(), "logo-illisible.png");
+                File.WriteAllText(pasUneImage, "pas une image");
+                GlobalProjet.ClsWindows.WriteRegistry("LogoMembre", pasUneImage);
                 Bitmap[] pages;
-                using (Ui.FermerLesMessages(messages)) pages = ImprimerLaNote(fenetre);
+                try
+                {
+                    using (Ui.FermerLesMessages(messages)) pages = ImprimerLaNote(fenetre);
+                }
+                finally
+                {
+                    GlobalProjet.ClsWindows.WriteRegistry("LogoMembre", "");
+                }
 
                 Assert.Single(pages);
                 Assert.True(Contient(pages[0], c => c.R < 128 && c.G < 128 && c.B < 128), "page blanche");
@@ -118,6 +129,18 @@ namespace ALBELOR.Tests
                     Assert.Equal(pression, Ui.Trouver<TextBox>(fenetre, "tbPresssionVerticale").Text);
                 }
             }
+        }
+
+        [Fact]
+        public void UnFichierQuiTientDAutresTypesNEstPasLu()
+        {
+            string fichier = Path.Combine(Path.GetTempPath(), "albelor-autre.mec");
+            using (var flux = File.Create(fichier))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(flux, new object[] { new Version(1, 0) });
+            var messages = new List<string>();
+            using (Ui.FermerLesMessages(messages))
+                Assert.Null(Serialisation.DeSerialiserFichierObjet(fichier));
+            Assert.Single(messages);
         }
 
         [Fact]

@@ -161,8 +161,8 @@ namespace ALBELOR.Dialogue
         // ---
         public static void Message(String message, eNotificationType notificationType, Color backColor)
         {
-            // Static shortcut with no parent; any stacking then fails inside CalculateFormPosition
-            // and is only reported.
+            // Static shortcut with no parent: there is no window to stack beside, so the dialog
+            // keeps its own location.
             new FormDialog().ShowDialog(message, notificationType, backColor);
         }
 
@@ -194,9 +194,9 @@ namespace ALBELOR.Dialogue
         // ---
         private void CalculateFormPosition()
         {
-            // With nothing to stack the form keeps the location set before showing, since
-            // StartPosition is switched to Manual.
-            if (_numberFormToShow == 0) return;
+            // With nothing to stack, or no parent to stack beside, the form keeps the location set
+            // before showing, since StartPosition is switched to Manual.
+            if (_numberFormToShow == 0 || _parent == null) return;
 
             try
             {
@@ -213,8 +213,6 @@ namespace ALBELOR.Dialogue
                     // On regarde si la fenetre est présente dans la collection des fenetres ouvertes
                     FormDialog form = (FormDialog)Application.OpenForms[_formName];
 
-                    // A null _parent throws here and is reported by the catch, which happens with
-                    // the parameterless constructor used by Message.
                     if (form == null)
                     {
                         // On oriente la fenetre

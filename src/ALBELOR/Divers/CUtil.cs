@@ -159,6 +159,7 @@ namespace ALBELOR.Divers
             }
             catch
             {
+                return false;
             }
 
             return true;

@@ -36,7 +36,7 @@ namespace ALBELOR.Fichiers
             object[] rResult = null;
             if (string.IsNullOrEmpty(fileName)) return rResult;
             Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            IFormatter formatter = new BinaryFormatter();
+            IFormatter formatter = new BinaryFormatter { Binder = new TypesDuJeuDeDonnees() };
             try
             {
                 rResult = (object[])formatter.Deserialize(stream);
@@ -60,11 +60,10 @@ namespace ALBELOR.Fichiers
 
             try
             {
-                IFormatter formatter = new BinaryFormatter();
-                Stream stream = new FileStream(fileName,
-                            FileMode.Open, FileAccess.Read);
-                result = formatter.Deserialize(stream);
-                stream.Close();
+                IFormatter formatter = new BinaryFormatter { Binder = new TypesDuJeuDeDonnees() };
+                using (Stream stream = new FileStream(fileName,
+                            FileMode.Open, FileAccess.Read))
+                    result = formatter.Deserialize(stream);
             }
             catch (System.Exception ex)
             {
@@ -73,7 +72,21 @@ namespace ALBELOR.Fichiers
             return result;
         }
 
-
-
+        /// <summary>
+        /// Un jeu de données ne contient que les classes du programme et des valeurs simples
+        /// (nombres, textes, dates) : tout autre type lu dans le fichier est refusé.
+        /// </summary>
+        private sealed class TypesDuJeuDeDonnees : SerializationBinder
+        {
+            public override System.Type BindToType(string assemblyName, string typeName)
+            {
+                System.Type type = System.Type.GetType(typeName + ", " + assemblyName);
+                System.Type element = type != null && type.IsArray ? type.GetElementType() : type;
+                if (element == null || !(element.Assembly == typeof(Serialisation).Assembly || element.IsPrimitive || element.IsEnum
+                                         || element == typeof(object) || element == typeof(string) || element == typeof(decimal) || element == typeof(System.DateTime)))
+                    throw new SerializationException("Type refusé dans le jeu de données : " + typeName);
+                return type;
+            }
+        }
     }
 }

@@ -96,7 +96,7 @@ namespace ALBELOR.Forms
 
             tBoxNomUtilisateur.Leave += (o, e) => ClsWindows.WriteRegistry("User", tBoxNomUtilisateur.Text);
             tBoxEntreprise.Leave += (o, e) => ClsWindows.WriteRegistry("Enterprise", tBoxEntreprise.Text);
-            cBoxFiltreTube.SelectedValueChanged += (o, e) => ClsWindows.WriteRegistry("Fabricant", cBoxFiltreTube.Text);
+            cBoxFiltreTube.SelectedValueChanged += (o, e) => { if (rButTubeFabricant.Checked) ClsWindows.WriteRegistry("Fabricant", cBoxFiltreTube.Text); };
 
             // The recommended roughness follows the kind of water; otherwise the value is typed.
             chkBoxRugositeRecommandee.CheckedChanged += (o, e) => ChoisirLaRugosite();

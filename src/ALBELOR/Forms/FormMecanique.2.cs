@@ -113,9 +113,10 @@ namespace ALBELOR.Forms
                 ucDessinCanalisation1.ClasseDonnées = Canalisation;
             };
 
-            // The chosen manufacturer is saved on every selection so the next launch restores it.
+            // The chosen manufacturer is saved on every selection so the next launch restores it;
+            // a range or a type, chosen while sorting by them, is not a manufacturer.
             cBoxFiltreTube.SelectedValueChanged += (o, e) =>
-            { ClsWindows.WriteRegistry("Fabricant", cBoxFiltreTube.Text); };
+            { if (rButTubeFabricant.Checked) ClsWindows.WriteRegistry("Fabricant", cBoxFiltreTube.Text); };
 
             butQuitter.Click += (o, e) => Close();
 

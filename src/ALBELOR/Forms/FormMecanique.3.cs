@@ -207,9 +207,9 @@ namespace ALBELOR.Forms
 
             // The 0.8 threshold is compared against the cover height in the field's own unit;
             // below it a warning is shown and the field turns red, overriding the white set
-            // earlier in the trench branch.
+            // earlier in the trench branch. A zero trench minimum width keeps it red too.
             pictureBoxWarningHauteurCouvInf80cm.Visible = labelWarningHauteurCouvInf80cm.Visible = (Convert.ToDouble(nUpHauteurDeCouverture.Value) < 0.8);
-            nUpHauteurDeCouverture.BackColor = Convert.ToDouble(nUpHauteurDeCouverture.Value) < 0.8 ? ThemeColor.FailColor : ThemeColor.SuccessColor;
+            nUpHauteurDeCouverture.BackColor = Convert.ToDouble(nUpHauteurDeCouverture.Value) < 0.8 || (modeDePose == ModeDePose.eModeDePose.Tranchee && _largeurMinimale == 0.0) ? ThemeColor.FailColor : ThemeColor.SuccessColor;
             tbPresssionVerticale.Text = Math.Round(calculMecanique.PressionVerticale(), 2).ToString();
             tbPressionDueAuRemblai.Text = Math.Round(calculMecanique.PressionDueAuRemblai(), 2).ToString();
             tbPressionChargesExp.Text = Math.Round(calculMecanique.PressionDueAuxChargesDExploitation(),2).ToString();

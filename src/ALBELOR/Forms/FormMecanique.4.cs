@@ -296,7 +296,7 @@ namespace ALBELOR.Forms
                 return;
             try
             {
-                Canalisation.ParamCana.DiamInt = Convert.ToDouble(tBoxDN.Text);
+                Canalisation.ParamCana.DiamInt = Convert.ToDouble(tBoxDint.Text);
                 Canalisation.ParamCana.DiamExt = Canalisation.ParamCana.DiamInt + 2 * Canalisation.ParamCana.Epaisseur;
                 ucDessinCanalisation1.ClasseDonnées = Canalisation;
                 ucDessinCanalisation1.Refresh();

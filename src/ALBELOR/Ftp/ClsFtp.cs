@@ -28,6 +28,7 @@ namespace ALBELOR.Ftp
                     request.Method = WebRequestMethods.Ftp.ListDirectory;
                     request.Credentials = new NetworkCredential(FTP_USERNAME, FTP_PASSWORD);
                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                    response.Close();
                 }
                 catch (WebException)
                 {

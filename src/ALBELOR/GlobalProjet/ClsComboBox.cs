@@ -22,11 +22,10 @@ namespace ALBELOR.GlobalProjet
         /// <param name="strDefault">Texte par défaut</param>
         public static void TubeFabricant(List<Tube> list, ComboBox cBox, string strDefault)
         {
-            // Note the list passed in is modified: a blank-maker tube is appended to the caller's
-            // list, and each call appends another.
+            // The blank-maker tube is appended to a copy, so the caller's list is left as it is.
             if (list == null) return; // Sortir si pas de liste
 
-            List<Tube> fabricant = list;
+            List<Tube> fabricant = new List<Tube>(list);
             fabricant.Add(new Tube() { Fabricant = "" }); // Ajouter un fabricant vide
             
             // Grouping by maker keeps the first tube of each maker, giving one entry per maker

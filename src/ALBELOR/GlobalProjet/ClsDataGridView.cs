@@ -35,11 +35,11 @@ namespace ALBELOR.GlobalProjet
         {
             try
             {
-                // Only the array's length counts, so columns 0 to length-1 are frozen; an index
-                // past the column count throws and is reported, leaving earlier columns frozen.
+                // The columns whose indices are given are frozen; an index past the column count
+                // throws and is reported, leaving earlier columns frozen.
                 for(int i = 0; i < col.Count(); i++)
                 {
-                    dGV.Columns[i].Frozen = true;
+                    dGV.Columns[col[i]].Frozen = true;
                 }
             }
             catch (Exception ex)

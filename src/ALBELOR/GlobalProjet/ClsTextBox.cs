@@ -12,6 +12,11 @@ namespace ALBELOR.GlobalProjet
     public static class ClsTextBox
     {
         /// <summary>
+        /// Les champs que le test ci-dessous a marqués vides, jusqu'à ce qu'ils soient remplis.
+        /// </summary>
+        private static readonly System.Collections.Generic.HashSet<Control> _champsVides = new System.Collections.Generic.HashSet<Control>();
+
+        /// <summary>
         /// Méthode permettant de controler le chmp vide textbox ou numeric
         /// </summary>
         /// <param name="textBox"></param>
@@ -35,13 +40,16 @@ namespace ALBELOR.GlobalProjet
                 control.Focus();
                 control.BackColor = failBackColor;
                 control.ForeColor = foreColor;
+                _champsVides.Add(control);
                 lResult = true;
             }
             else
             {
                 // A field already painted with the theme fail colour keeps it, so an error set
-                // elsewhere is not cleared by this check.
-                control.BackColor = control.BackColor == ThemeColor.FailColor ? control.BackColor : successBackColor;
+                // elsewhere is not cleared by this check; the fail colour this check set when the
+                // field was empty goes once it is filled.
+                bool etaitVide = _champsVides.Remove(control);
+                control.BackColor = control.BackColor == ThemeColor.FailColor && !etaitVide ? control.BackColor : successBackColor;
                 control.ForeColor = foreColor;
                 lResult = false;
             }

@@ -42,13 +42,13 @@ namespace ALBELOR.GlobalProjet
             toolTip.ReshowDelay = 75;
             toolTip.ShowAlways = true;
 
-            // Controls are handled on pool threads here, so SetToolTip may run off the UI thread.
-            Parallel.ForEach(obj, o =>
+            // Controls are handled one after another on the calling (UI) thread that owns them.
+            foreach (var o in obj)
             {
                 Control c = (Control)o;
                 toolTip.SetToolTip(c, texte);
                 toolTip.ToolTipTitle = titre;
-            });
+            }
         }
 
         public static void AfficherLaDescriptionDuChamp(string titre, string texte, object obj)
@@ -69,8 +69,8 @@ namespace ALBELOR.GlobalProjet
         }
 
         /// <summary>
-        /// DataGridViewTextBoxColumn is not a Control, so this cast throws InvalidCastException at
-        /// run time.
+        /// DataGridViewTextBoxColumn is not a Control: the grid shows the text as the tooltip of the
+        /// column's header.
         /// </summary>
         public static void AfficherLaDescriptionDuChamp(string titre, string texte, DataGridViewTextBoxColumn obj)
         {
@@ -84,8 +84,7 @@ namespace ALBELOR.GlobalProjet
             toolTip.IsBalloon = true;
             toolTip.ShowAlways = true;
 
-            var c = (Control)(object)obj;             
-            toolTip.SetToolTip(c, texte);
+            obj.ToolTipText = texte;
             toolTip.ToolTipTitle = titre;
         }
     }

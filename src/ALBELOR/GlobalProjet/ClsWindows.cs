@@ -33,8 +33,8 @@ namespace ALBELOR.GlobalProjet
 
             try
             {
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CYREZA Assainissement\\Environment");
-                sValue = rk.GetValue(name, value).ToString();
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CYREZA Assainissement\\Environment"))
+                    sValue = rk.GetValue(name, value).ToString();
             }
             catch (Exception ex)
             {
@@ -49,8 +49,8 @@ namespace ALBELOR.GlobalProjet
 
             try
             {
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CYREZA Assainissement\\Environment");
-                return rk.GetValue(name, string.Empty).ToString();
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CYREZA Assainissement\\Environment"))
+                    return rk.GetValue(name, string.Empty).ToString();
             }
             catch (Exception ex)
             {

@@ -121,10 +121,10 @@ namespace ALBELOR.Impression
 
             string fileLogoMembre = ClsWindows.ReadRegistry(eRegistry.LogoMembre.ToString(), "");
             var bmLogoMembre = ChargerLogo(fileLogoMembre, sizeLogo);
-            // ChargerLogo returns null when the file is missing. The existence check keeps
-            // bmLogoMembre from being used in that case.
+            // ChargerLogo returns null when the file is missing or is not an image: the logo is
+            // then left out.
             if (fileLogoMembre != string.Empty)
-                if (System.IO.File.Exists(fileLogoMembre)) 
+                if (System.IO.File.Exists(fileLogoMembre) && bmLogoMembre != null)
                 grid.PrintGridImage(e.Graphics, new Point(origin.X + gridWidth - bmLogoMembre.Width,
                                          origin.Y + logoHeight / 2 - bmLogoMembre.Height / 2),
                                          bmLogoMembre, new Size(bmLogoMembre.Width, bmLogoMembre.Height));
@@ -342,6 +342,7 @@ namespace ALBELOR.Impression
             // Draws the drawing at half size (160 x 134). Its left edge is set at x + gridWidth -
             // 160, so its right edge lines up with the right edge of the grid.
             grid.PrintGridImage(e.Graphics, new Point(x + gridWidth - sizeBitmap.Width / 2, messagePoint.Y + 8), bitmap, new Size(sizeBitmap.Width / 2, sizeBitmap.Height / 2));
+            bitmap.Dispose();
 
             var stringFormat = new StringFormat()
             { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Center };
@@ -634,6 +635,7 @@ namespace ALBELOR.Impression
             // control would have at 96 dpi. For example, a 480 px wide control at 120 dpi gives
             // 480 / 1.25 = 384 px.
             Bitmap bmCanalisation = new Bitmap((int)(_parentMec.ucDessinCanalisation1.Width / (bitmap.HorizontalResolution / 96d)), (int)(_parentMec.ucDessinCanalisation1.Height / (bitmap.VerticalResolution / 96d)));
+            bitmap.Dispose();
 
             _parentMec.ucDessinCanalisation1.ClasseDonnées = _parentMec.Canalisation;
             // The drawing background is switched to white for the capture and then restored, so
@@ -661,9 +663,10 @@ namespace ALBELOR.Impression
             {
                 if (System.IO.File.Exists(file))
                 {
-                    logoUrlNotFound = Image.FromFile(file);
-                    // The logo is resized to the given box (200 x 75 in the header).
-                    logoUrlNotFound = Fichiers.ClsImage.ResizeImage(logoUrlNotFound, size.Width, size.Height, false);
+                    // The logo is resized to the given box (200 x 75 in the header), and the file
+                    // released.
+                    using (Image image = Image.FromFile(file))
+                        logoUrlNotFound = Fichiers.ClsImage.ResizeImage(image, size.Width, size.Height, false);
                 }
             }
             catch (Exception ex)

@@ -265,21 +265,22 @@ namespace ALBELOR.Tubes
                         this._formSplash.Invoke(new Func<string>(() => this._formSplash.label_Progress.Text = dbo.Fabricant + " - " + dbo.GammeProduit + " - " + dbo.Type + " - " + dbo.DiametreNominal.ToString())); 
                         listTube.Add(dbo);
                     }
-                    // Only reached when every row parses. If an exception is thrown, the workbook
-                    // is not closed here.
-                    xcel.Close();
                 }
                 catch (Exception ex)
                 {
                     Avertissement.MessageDException(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 }
+                finally
+                {
+                    // Closed whether or not every row parses.
+                    xcel.Close();
+                }
             });
             return listTube;
         }
         /// <summary>
-        /// Unlike the async variant, this one multiplies the two ovalisation limits by 100. For
-        /// example, 0.05 in the sheet is stored as 5, so results from the two loaders are not
-        /// interchangeable.
+        /// Reads the same columns as the async variant, the ovalisation limits in % as the sheet
+        /// gives them, so results from the two loaders are interchangeable.
         /// </summary>
         public List<Tube> ChargerLesTubes(string file)
         {
@@ -324,8 +325,8 @@ namespace ALBELOR.Tubes
                             CoefficientDeFluage = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(12) + "{0}", row)),
                             ContrainteAdmissible = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(13) + "{0}", row)),
                             CoefficientDeConcentrationDesContraintes = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(14) + "{0}", row)),
-                            OvalisationAdmissibleCourtTerme = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(15) + "{0}", row))*100,
-                            OvalisationAdmissibleLongTerme = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(16) + "{0}", row))*100,
+                            OvalisationAdmissibleCourtTerme = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(15) + "{0}", row)),
+                            OvalisationAdmissibleLongTerme = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(16) + "{0}", row)),
                             CoefficientDePoisson = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(17) + "{0}", row)),
                             CoefficientDamplificationDeContrainte = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(18) + "{0}", row)),
                         };
@@ -336,13 +337,15 @@ namespace ALBELOR.Tubes
                         listTube.Add(dbo);
                     }
                 });
-                // Closed once, after all rows have finished. If any row throws, the
-                // AggregateException skips this Close.
-                xcel.Close();
             }
             catch (Exception ex)
             {
                 Avertissement.MessageDException(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+            }
+            finally
+            {
+                // Closed once, after all rows have finished, even if a row throws.
+                xcel.Close();
             }
             return listTube;
         }

@@ -200,15 +200,17 @@ namespace AffichageCana.DessinCanalisation
         {
             try
             {
-                Point pntCentreTuyau = new Point(pntCentre.X - (iDiamètreExt / 2) + iEpaisseur, pntCentre.Y - (iDiamètreExt / 2));
+                Point pntCentreTuyau = new Point(pntCentre.X - (iDiamètreExt / 2) + iEpaisseur, pntCentre.Y - (iDiamètreExt / 2) + iEpaisseur);
                 Point pntCentreIntérieur = new Point(pntCentreTuyau.X + iEpaisseur, pntCentreTuyau.Y + iEpaisseur);
                 // After this reduction the outer drawn circle is D-2e and the bore D-4e; e.g. D=72
                 // px, e=6 px gives 60 and 48.
                 iDiamètreExt -= (2 * iEpaisseur);
-                g.FillEllipse(new SolidBrush(Color.LightGray), pntCentreTuyau.X, pntCentreTuyau.Y, iDiamètreExt, iDiamètreExt);
+                using (Brush paroi = new SolidBrush(Color.LightGray))
+                    g.FillEllipse(paroi, pntCentreTuyau.X, pntCentreTuyau.Y, iDiamètreExt, iDiamètreExt);
                 g.DrawEllipse(p, pntCentreTuyau.X, pntCentreTuyau.Y, iDiamètreExt, iDiamètreExt);
                 int iDiamètreIntérieur = iDiamètreExt - (2 * iEpaisseur);
-                g.FillEllipse(new SolidBrush(SystemColors.Control), pntCentreIntérieur.X, pntCentreIntérieur.Y, iDiamètreIntérieur, iDiamètreIntérieur);
+                using (Brush alesage = new SolidBrush(SystemColors.Control))
+                    g.FillEllipse(alesage, pntCentreIntérieur.X, pntCentreIntérieur.Y, iDiamètreIntérieur, iDiamètreIntérieur);
                 g.DrawEllipse(p, pntCentreIntérieur.X, pntCentreIntérieur.Y, iDiamètreIntérieur, iDiamètreIntérieur);
             }
             catch (Exception) { }
@@ -228,10 +230,13 @@ namespace AffichageCana.DessinCanalisation
                 // A zero height still yields one tick at 1 m instead of an empty scale.
                 double dPosMaxi = ClasseDonnées.ParamPose.Hauteur == 0 ? 1 : ClasseDonnées.ParamPose.Hauteur;
                 for (int iPos = iStep; iPos <= dPosMaxi; iPos += iStep)
+                using (Font police = new Font("Arial", 8))
+                using (Brush pinceau = new SolidBrush(Color.Black))
                 {
-                    float iHauteur = g.MeasureString(iPos.ToString(), new Font("Arial", 8)).Height;
-                    float iLargeur = g.MeasureString(iPos.ToString(), new Font("Arial", 8)).Width;
-                    g.DrawString("-" + iPos.ToString() + "m", new Font("Arial", 8), new SolidBrush(Color.Black), (float)dX - iLargeur, (float)(dY - iHauteur / 2 + iPos * dRapportEchelle));
+                    // The label is measured as it is drawn, sign and unit included, so it ends at dX.
+                    float iHauteur = g.MeasureString(iPos.ToString(), police).Height;
+                    float iLargeur = g.MeasureString("-" + iPos.ToString() + "m", police).Width;
+                    g.DrawString("-" + iPos.ToString() + "m", police, pinceau, (float)dX - iLargeur, (float)(dY - iHauteur / 2 + iPos * dRapportEchelle));
                     g.DrawLine(oPen, (int)dX, (int)(dY + iPos * dRapportEchelle), (int)(dX + dLargeur), (int)(dY + iPos * dRapportEchelle));
                 }
                 if (ClasseDonnées.ParamNappe.IsNappe)

@@ -69,12 +69,13 @@ namespace AffichageCana.DessinCanalisation
             Point m_pntCentre = CalculerPositionCentreTuyau(dRapportEchelle, dX, dY);
             int iX = m_pntCentre.X + (iDiamètreExtérieur / 2);
                 
-            // H dimension runs from the pipe's right edge at the ground line down to the pipe top.
+            // H dimension runs from the pipe's right edge at the ground line (dY: pointT was
+            // recomputed above, its points are at the bottom again) down to the pipe top.
             DessinerRappelH(
                 g,
                 m_pntCentre,
                 iDiamètreExtérieur,
-                new Point(iX, pointT[0].Y),
+                new Point(iX, (int)dY),
                 pointT[1],
                 "H",
                 CotéDessin.Droite);

@@ -35,15 +35,19 @@ namespace AffichageCana.DessinCanalisation
 		public ucDessinCanalisation()
 		{
 			InitializeComponent();
-			// Dessiner draws on this Graphics, which is taken once from the picture box here. The
-			// Paint handler uses the event's own Graphics instead.
+			// Dessiner draws on a Graphics of the picture box, taken anew at each draw so that it
+			// follows the box's current size. The Paint handler uses the event's own Graphics.
 			m_oGraph = pbDessin.CreateGraphics();
 		}
 
 		public void Dessiner()
 		{
 			if (m_oClasseDessin != null)
+			{
+				m_oGraph.Dispose();
+				m_oGraph = pbDessin.CreateGraphics();
 				m_oClasseDessin.Dessiner(m_oGraph);
+			}
 		}
 
 		/// <summary>
@@ -118,6 +122,7 @@ namespace AffichageCana.DessinCanalisation
 				{
 					components.Dispose();
 				}
+				m_oGraph.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -46,8 +46,7 @@ namespace Fic.ExcelFile
       {
         try
         {
-          // Without a password the workbook opens read-only. With a password the read-only
-          // argument is false.
+          // The workbook opens read-only, with or without a password.
           if (string.IsNullOrEmpty(strPassword)) m_excelWorkbook = m_excelApp.Workbooks.Open(Filename,
                                                                     Type.Missing,
                                                                     true,
@@ -57,15 +56,15 @@ namespace Fic.ExcelFile
                                                                     Type.Missing, Type.Missing, Type.Missing);
           else m_excelWorkbook = m_excelApp.Workbooks.Open(Filename,
                                     Type.Missing,
-                                    false,
+                                    true,
                                     Type.Missing, strPassword, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing,
                                     Type.Missing, Type.Missing, Type.Missing);
         }
-        catch { }
-        // Any open failure is swallowed, which leaves the workbook null. GetSheet then returns
-        // whatever sheet is held, and the method still returns true.
+        catch { return false; }
+        // An open failure (a wrong password, a damaged file) leaves the workbook null and the
+        // method returns false.
         m_excelWorksheet = GetSheet(1);
         return true;
      }
@@ -115,11 +114,11 @@ namespace Fic.ExcelFile
       {
         try
         {
-          // A missing sheet name is ignored and the previously selected sheet is returned.
+          // A missing sheet name gives no sheet (null), not the previously selected one.
           dynamic sheet = m_excelWorkbook.Sheets[strSheetName];
           m_excelWorksheet = (Excel.Worksheet)sheet;
         }
-        catch {}
+        catch { m_excelWorksheet = null; }
       }
 
       return m_excelWorksheet;
@@ -215,14 +214,14 @@ namespace Fic.ExcelFile
         { // on test maintenant si cest une formule
 
           // A non-empty string starting with "=" is written as a formula and gets a two-decimal
-          // number format. Its result is not read back, and the returned value is 0.0 whatever
-          // type T is.
+          // number format. Its result is not read back, and the returned value is T's default
+          // (0.0 for a double).
           if (((string)value).Length > 0 && ((string)value).Substring(0, 1).CompareTo("=") == 0)  /*   formule  on la ré-écrit */
           {
             FormatCell(ws, strCellname, eFormatCell.fcNumber, 2);
             System.Diagnostics.Debug.WriteLine(string.Format("{0}", (string)value));
             ws.Range[strCellname].Formula = (string)value;
-            r = 0.0;     /// memoriser que la valeur ecrite n'était pas la bonne avec l'erreur
+            r = default(T);     /// memoriser que la valeur ecrite n'était pas la bonne avec l'erreur
 
             bReadFormula = true;
 
@@ -300,8 +299,8 @@ namespace Fic.ExcelFile
         }
       }
       // The unboxing cast only succeeds for string, int, DateTime or double. Any other T leaves r
-      // null, which throws for value types and returns null for reference types. A formula always
-      // boxes a double, so this throws for every T except double.
+      // null, which throws for value types and returns null for reference types. A formula gives
+      // T's default.
       return (T)r;
     }
 
@@ -322,9 +321,9 @@ namespace Fic.ExcelFile
 
     public T Cell<T>(Excel.Worksheet ws, string strCellname, DateTime dtValue)
     {
-      // The date is written as dd/MM/yyyy text, so the application parses it according to its
-      // locale. The cell format set earlier follows T, not the type of the value written.
-      string strFormatDt = string.Format("{0:dd/MM/yyyy}", dtValue);
+      // The date is written as yyyy-MM-dd text, which the application reads the same way in
+      // every locale. The cell format set earlier follows T, not the type of the value written.
+      string strFormatDt = string.Format("{0:yyyy-MM-dd}", dtValue);
       return Cell<T>(ws, strCellname, strFormatDt, null, 0, false);
     }
 

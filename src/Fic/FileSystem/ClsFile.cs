@@ -74,6 +74,7 @@ namespace Fic.FileSystem
                 {
                     fileName = sf.FileName;
                 }
+                sf.Dispose();
             }
 
             catch (Exception ex)

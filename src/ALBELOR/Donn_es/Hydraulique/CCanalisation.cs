@@ -142,16 +142,16 @@ namespace ALBELOR.Données.Hydraulique
         /// </summary>
         private double m_dPente = 0;
         /// <summary>
-        /// The setter stores ten times the value it is given, and the getter divides the field by
-        /// 100. The calculations read the field directly and divide it by 1000 to get the slope
-        /// they use.
+        /// The property is in %: the setter stores ten times the value it is given (per mille), and
+        /// the getter divides the field by 10. The calculations read the field directly and divide
+        /// it by 1000 to get the slope they use.
         /// </summary>
         public double Pente
         {
             get
             {
                 Calcul();
-                return (m_dPente / 100);
+                return (m_dPente / 10);
             }
             set
             {
@@ -509,8 +509,8 @@ namespace ALBELOR.Données.Hydraulique
                     {
                         case eModeCalculDébitOuPente.mcvSelonLeDébit:
                             // Inverse of Manning-Strickler: i = (v / (K·RH^(2/3)))², multiplied by
-                            // 1000 and rounded.
-                            Pente = Math.Round(Math.Pow(v / (m_dCoefficientManningStrickler * Math.Pow(RH, 2.0 / 3.0)), 2) * 1000, 0);
+                            // 1000 and rounded: per mille, stored as is.
+                            m_dPente = Math.Round(Math.Pow(v / (m_dCoefficientManningStrickler * Math.Pow(RH, 2.0 / 3.0)), 2) * 1000, 0);
                             break;
                         case eModeCalculDébitOuPente.mcvSelonLaPente:
                             Débit = Math.Round(v * A * 1000, 0);
@@ -585,7 +585,10 @@ namespace ALBELOR.Données.Hydraulique
                     GererErreurVitesse(v);
                 }
             }
-            catch { }
+            catch
+            {
+                m_eErreurCalculCanalisation = eErreurCalculCanalisation.eccErreurQuelconqueDeCalcul;
+            }
         }
 
         private void CalculDeLaPente()
@@ -607,7 +610,8 @@ namespace ALBELOR.Données.Hydraulique
                 if (v <= 20)
                 {
                     VitesseDeLEffluent = v;
-                    Pente = Math.Round(Math.Pow(v / (m_dCoefficientManningStrickler * Math.Pow(RH, 2.0 / 3.0)), 2) * 1000, 0);
+                    // Per mille, stored as is.
+                    m_dPente = Math.Round(Math.Pow(v / (m_dCoefficientManningStrickler * Math.Pow(RH, 2.0 / 3.0)), 2) * 1000, 0);
                     // A zero or NaN slope means the inputs could not give a usable result, for
                     // example a zero flow or diameter.
                     if (m_dPente == 0 || double.IsNaN(m_dPente))
@@ -850,7 +854,9 @@ namespace ALBELOR.Données.Hydraulique
                 }
             }
             
-            else if (DiamètreIntérieur < 300 && VitesseDeLEffluent <= 0.7 || Pente/1000 < 1/DiamètreIntérieur)
+            // Self-cleaning fails only where neither the speed nor the slope (in %, against 1/DN)
+            // reaches its minimum.
+            else if (DiamètreIntérieur < 300 && VitesseDeLEffluent <= 0.7 && Pente/100 < 1/DiamètreIntérieur)
             {
                 AutoCurage = false;
                 if (bAfficherMessage)

@@ -82,7 +82,7 @@ namespace ALBELOR.Fournisseurs.Membres
             var button = (Button)sender;
             try
             {
-                if (button.Text == eButtonText.Ajouter.ToString())
+                if (button.Text == "+")
                 {
                     string filtre = "Fichier PNG (*.png) | *.png|Fichier JPEG (*.jpg) | *.jpg|Windows Bitmap (*.bmp)| *.bmp|Tous (*.*) | *.*";
                     var files = ClsFile.GetFile("Selection du logo à charger", filtre, false);
@@ -114,8 +114,8 @@ namespace ALBELOR.Fournisseurs.Membres
             {
                 if (File.Exists(_logo))
                 {
-                    System.Drawing.Image img = System.Drawing.Image.FromFile(_logo);
-                    _pictureBox.Image = ClsImage.ResizeImage(img, _pictureBox.Width, _pictureBox.Height, false);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromFile(_logo))
+                        _pictureBox.Image = ClsImage.ResizeImage(img, _pictureBox.Width, _pictureBox.Height, false);
                     _pictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
                     _button.Text = "X";
                     _button.ForeColor = System.Drawing.Color.Red;
@@ -134,8 +134,8 @@ namespace ALBELOR.Fournisseurs.Membres
             {
                 if (File.Exists(_logo))
                 {
-                    System.Drawing.Image img = System.Drawing.Image.FromFile(_logo);
-                    pictureBox.Image = ClsImage.ResizeImage(img, pictureBox.Width, pictureBox.Height, false);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromFile(_logo))
+                        pictureBox.Image = ClsImage.ResizeImage(img, pictureBox.Width, pictureBox.Height, false);
                     pictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
                     button.Text = "X";
                     button.ForeColor = System.Drawing.Color.Red;

@@ -65,8 +65,7 @@ namespace ALBELOR.Hydraulique.Forms
             dGViewFournisseur.DataSource = null;
             dGViewFournisseur.DataSource = filterList;
 
-            // Eight indices are passed but FigerLesColonnes only uses the array length, so the
-            // first eight displayed columns are frozen.
+            // The first eight displayed columns are frozen.
             ClsDataGridView.FigerLesColonnes(dGViewFournisseur, new int[] { 0, 1, 2, 3, 4, 5, 6, 7 });
         }
 

@@ -101,8 +101,9 @@ namespace ALBELOR.Impression.Forms
                 if (selectedPage >= 1 && selectedPage <= _print.MaxPage)
                 {
                     // StartPage is zero-based. Text that is not a number or is outside 1..MaxPage
-                    // is ignored.
+                    // is ignored. The page typed is the one the buttons then move from.
                     printPreviewCtrl.StartPage = selectedPage - 1;
+                    _startPage = selectedPage;
                 }
             }
         }

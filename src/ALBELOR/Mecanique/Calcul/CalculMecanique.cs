@@ -175,9 +175,13 @@ namespace ALBELOR.Mecanique.Calcul
             return ContrainteMaximale() / 1.25;
         }
         
+        /// <summary>
+        /// The short-term ELU stress, or the single ELU stress where the rigid branch computed only
+        /// that one.
+        /// </summary>
         public double ContrainteMaximale()
         {
-            return _contrainteCalculéeELUCourtTerme;
+            return Math.Max(_contrainteMaximale, _contrainteCalculéeELUCourtTerme);
         }
 
         public double OvalisationCanalisationInst()
@@ -538,7 +542,8 @@ namespace ALBELOR.Mecanique.Calcul
             // withdrawal factor. _retrait must be 1..3.
             if ((_blindage != eBlindage.S) && (_modeDePose == eModeDePose.Tranchee))
             {
-			    Double dRapport = _largeurDeTranchee - Divers.CUtil.ConvUnit(_diametreExterieur , Divers.eUnit.unitMillimeter, Divers.eUnit.unitMeter) / Divers.CUtil.ConvUnit(_epaisseurDeBlindage , Divers.eUnit.unitCentimeter, Divers.eUnit.unitMeter);
+			    // Ratio of the free width beside the pipe to the shoring thickness, both in metres.
+			    Double dRapport = (_largeurDeTranchee - Divers.CUtil.ConvUnit(_diametreExterieur , Divers.eUnit.unitMillimeter, Divers.eUnit.unitMeter)) / _epaisseurDeBlindage;
 				if (dRapport <= 6)
 				{
 					double[] dRetrait = { 1, 0.6, 0.2 };

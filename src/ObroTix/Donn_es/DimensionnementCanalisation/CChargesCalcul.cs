@@ -171,6 +171,8 @@ namespace ObroTix.Données.DimensionnementCanalisation
 				return false;
 			else if (!ChargesVoiesDeTramway.Compare(oTest.ChargesVoiesDeTramway))
 				return false;
+			else if (!ChargesCirculationTramway.Compare(oTest.ChargesCirculationTramway))
+				return false;
 			else if (!ChargesFourgonPompeTonneAvecPoinconnement.Compare(oTest.ChargesFourgonPompeTonneAvecPoinconnement))
 				return false;
 			else if (!ChargesFourgonPompeTonneSansPoinconnement.Compare(oTest.ChargesFourgonPompeTonneSansPoinconnement))

@@ -1,4 +1,3 @@
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ALBELOR.GlobalProjet
@@ -69,23 +68,12 @@ namespace ALBELOR.GlobalProjet
         }
 
         /// <summary>
-        /// DataGridViewTextBoxColumn is not a Control: the grid shows the text as the tooltip of the
-        /// column's header.
+        /// DataGridViewTextBoxColumn is not a Control: the grid itself shows the text as the tooltip
+        /// of the column's header, with no ToolTip of ours and so no title.
         /// </summary>
         public static void AfficherLaDescriptionDuChamp(string titre, string texte, DataGridViewTextBoxColumn obj)
         {
-            ToolTip toolTip = new ToolTip();
-            toolTip.UseFading = true;
-            toolTip.UseAnimation = true;
-            toolTip.ToolTipIcon = ToolTipIcon.Info;
-            toolTip.AutoPopDelay = 5000;
-            toolTip.InitialDelay = 100;
-            toolTip.ReshowDelay = 75;
-            toolTip.IsBalloon = true;
-            toolTip.ShowAlways = true;
-
             obj.ToolTipText = texte;
-            toolTip.ToolTipTitle = titre;
         }
     }
 }

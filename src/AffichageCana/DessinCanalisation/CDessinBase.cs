@@ -229,9 +229,9 @@ namespace AffichageCana.DessinCanalisation
                 int iStep = ClasseDonnées.ParamPose.Hauteur >= 10 ? (ClasseDonnées.ParamPose.Hauteur >= 30 ? 4 : 2) : 1;
                 // A zero height still yields one tick at 1 m instead of an empty scale.
                 double dPosMaxi = ClasseDonnées.ParamPose.Hauteur == 0 ? 1 : ClasseDonnées.ParamPose.Hauteur;
-                for (int iPos = iStep; iPos <= dPosMaxi; iPos += iStep)
                 using (Font police = new Font("Arial", 8))
                 using (Brush pinceau = new SolidBrush(Color.Black))
+                for (int iPos = iStep; iPos <= dPosMaxi; iPos += iStep)
                 {
                     // The label is measured as it is drawn, sign and unit included, so it ends at dX.
                     float iHauteur = g.MeasureString(iPos.ToString(), police).Height;

@@ -51,11 +51,9 @@ namespace Grille
             Color borderColor, float borderWidth, Size HeaderSize, Size RowSize, Font font)
         {
             Point Origin;
-            Size HeaderColumnSize = HeaderSize;
-            Size RowColumnSize = RowSize;
 
-            Size[] HeaderColumnTab = new Size[] { HeaderColumnSize };
-            Size[] RowColumnTab = new Size[] { RowColumnSize };
+            Size[] HeaderColumnTab = new Size[] { HeaderSize };
+            Size[] RowColumnTab = new Size[] { RowSize };
 
 
             GenerateGrid(g, valueTextColor, backColor, borderColor, origin, HeaderColumnTab, headerList,
@@ -64,7 +62,7 @@ namespace Grille
 
             // The value column starts one header width to the right, on the same top line as the
             // header column.
-            Origin = new Point(origin.X + HeaderColumnSize.Width, origin.Y);
+            Origin = new Point(origin.X + HeaderSize.Width, origin.Y);
 
             // Element [1] is the point below the last value row, so the caller continues under the
             // table.
@@ -203,10 +201,8 @@ namespace Grille
         public Point PrintGrid(Graphics g, Point origin, Size size, string text, Color textColor,
             Color backColor, Color borderColor, Font font)
         {
-            Size Size = size;
-
             // Draws a single cell with a fixed 2-pixel border and centred text.
-            return GenerateGrid(g, textColor, backColor, borderColor, origin, Size,
+            return GenerateGrid(g, textColor, backColor, borderColor, origin, size,
                 text, font);
         }
 
@@ -220,10 +216,8 @@ namespace Grille
         public Point PrintGrid(Graphics g, Point origin, Size size, float borderWidth, string text,
             StringFormat stringFormat, Color textColor, Color backColor, Color borderColor, Font font)
         {
-            Size Size = size;
-
             // Draws a single cell with a caller-chosen border width and text format.
-            return GenerateGrid(g, textColor, backColor, origin, Size, borderWidth, borderColor,
+            return GenerateGrid(g, textColor, backColor, origin, size, borderWidth, borderColor,
                 stringFormat, text, font);
         }
 
@@ -408,12 +402,10 @@ namespace Grille
 
             Color rowBackColor = RowBackColor(index, backColor);
 
-            Color fontColor = textColor;
-
             for (int i = 0; i < ListOfPtAccroche.Count; i++)
             {
                 DessinerColonnes(g, ListOfPtAccroche[i].PtAccrocheSuivant, size, text,
-                    fontColor, rowBackColor, borderColor, font);
+                    textColor, rowBackColor, borderColor, font);
 
                 ptLignePrecedente = ListOfPtAccroche[i].PtAccrocheLigneSuivant;
             }
@@ -442,12 +434,10 @@ namespace Grille
 
             Color rowBackColor = RowBackColor(index, backColor);
 
-            Color fontColor = textColor;
-
             for (int i = 0; i < ListOfPtAccroche.Count; i++)
             {
                 DessinerColonnes(g, ListOfPtAccroche[i].PtAccrocheSuivant, size, text, stringFormat,
-                    fontColor, rowBackColor, borderColor, borderWidth, font);
+                    textColor, rowBackColor, borderColor, borderWidth, font);
 
                 ptLignePrecedente = ListOfPtAccroche[i].PtAccrocheLigneSuivant;
             }

@@ -113,11 +113,11 @@ namespace ALBELOR.Divers
             double dAngleConverted = 1;
             if (from == eUnitAngle.uaDegree && to == eUnitAngle.uaRadian)
             {
-                dAngleConverted = 0.017453292519943295;
+                dAngleConverted = Math.PI / 180;
             }
             else if (from == eUnitAngle.uaRadian && to == eUnitAngle.uaDegree)
             {
-                dAngleConverted = 57.29577951308232;
+                dAngleConverted = 180 / Math.PI;
             }
             return dAngle * dAngleConverted;
         }

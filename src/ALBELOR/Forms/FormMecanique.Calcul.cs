@@ -90,11 +90,8 @@ namespace ALBELOR.Forms
             IModeDePose product = null;
             double profondeurDeTranchee = 0.0;
             CalculMecanique calculMecanique = null;
-            Resultats resultats = new Resultats();
-            string unKN = CUtil.Unite(Unité.unKiloNewton);
             string unKNM2 = CUtil.Unite(Unité.unKiloNewtonParMètreCarré);
             string unM = CUtil.Unite(Unité.unMètre);
-            string unMM = CUtil.Unite(Unité.unMillimètre);
             string unMPA = CUtil.Unite(Unité.unMégaPascal);
             string unPourcent = CUtil.Unite(Unité.unPourcent);
             StringBuilder message = new StringBuilder();
@@ -157,7 +154,6 @@ namespace ALBELOR.Forms
                         Avertissement.MessageDException(ex.Message, MethodBase.GetCurrentMethod().ToString());
                     }
                     _listeProductImprimer = new List<string>();
-                    _listeProductImprimer.Clear();
                     _listeProductImprimer.Add("Tranchée");
                     _listeProductImprimer.Add(tranchee.HauteurDeCouverture.ToString() + unM);
                     _listeProductImprimer.Add(tranchee.PoidsVolumique.ToString() + unKNM2);
@@ -189,7 +185,6 @@ namespace ALBELOR.Forms
                     calculMecanique = new CalculMecanique(remblai);
                     _resultats = RecupererResultats(calculMecanique);
                     _listeProductImprimer = new List<string>();
-                    _listeProductImprimer.Clear();
                     _listeProductImprimer.Add("Remblai");
                     _listeProductImprimer.Add(remblai.HauteurDeCouverture.ToString());
                     _listeProductImprimer.Add(remblai.PoidsVolumique.ToString());

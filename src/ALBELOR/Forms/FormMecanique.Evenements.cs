@@ -347,9 +347,6 @@ namespace ALBELOR.Forms
         /// </summary>
         void ValiderChamp(Control control, string message, bool windowsWarning = false)
         {
-            if (control.GetType() == typeof(NumericUpDown)) control = (NumericUpDown)control;
-               if (control.GetType() == typeof(TextBox)) control = (TextBox)control;
-
             if (ClsTextBox.TesterSiChampVide(control, ThemeColor.FailColor, ThemeColor.SuccessColor, Color.Empty))
             {
                 _message = message;
@@ -365,14 +362,11 @@ namespace ALBELOR.Forms
         /// </summary>
         private void SouscriptionDesChampsAuxEvenements(params Control[] parent)
         {
-            var mecanique = new XmlMecanique();
-
             foreach (Control ctl in parent)
             {
                 foreach (Control ctrl in ctl.Controls)
                 {
                     Action afficher = () => AffichageInfo(ctrl);
-                    Action effacer = () => EffacerInfo();
 
                     // Focus and mouse-down both show the help and tooltip text for the control.
                     ctrl.GotFocus += (o, e) => afficher();
@@ -397,7 +391,7 @@ namespace ALBELOR.Forms
         /// </summary>
         private void AffichageInfo(Control ctrl)
         {
-            XmlMecanique mecanique = new XmlMecanique();
+            XmlMecanique mecanique = null;
 
             if (ClsFormControl.ComparerLesControles(_xmlMecaniques, ctrl.Name, ref mecanique))
             {

@@ -26,14 +26,6 @@ namespace ALBELOR.GlobalProjet
             // Returns true when the control is empty, so true means validation failed.
             bool lResult = false;
 
-            // These casts change nothing at run time; the check works on Control.Text for any
-            // control type.
-            if (control.GetType() == typeof(System.Windows.Forms.TextBox))
-                control = (System.Windows.Forms.TextBox)control;
-
-            if (control.GetType() == typeof(System.Windows.Forms.NumericUpDown))
-                control = (System.Windows.Forms.NumericUpDown)control;
-
             if (control.Text == string.Empty)
             {
                 // The empty control takes focus so the user lands on the field to fill.
@@ -120,12 +112,6 @@ namespace ALBELOR.GlobalProjet
         {
             bool lResult = false;
 
-            if (control.GetType() == typeof(System.Windows.Forms.TextBox))
-                control = (System.Windows.Forms.TextBox)control;
-
-            if (control.GetType() == typeof(System.Windows.Forms.NumericUpDown))
-                control = (System.Windows.Forms.NumericUpDown)control;
-
             if (control.Text == string.Empty)
             {
                 control.Focus();
@@ -165,7 +151,7 @@ namespace ALBELOR.GlobalProjet
             }
             else
             {
-                e.KeyChar = (char)ClsNumeric.VerifierSeparateurDecimal(e.KeyChar.ToString())[0]; // Vérifier si le séparateur décimal est celui configuré de l'utilisateur
+                e.KeyChar = ClsNumeric.VerifierSeparateurDecimal(e.KeyChar.ToString())[0]; // Vérifier si le séparateur décimal est celui configuré de l'utilisateur
                 e.Handled = false;
             }
         }

@@ -31,14 +31,14 @@ namespace ALBELOR.Impression
         string _strBaseTitle = string.Empty;
 
         // Variables des unités
-        readonly string _kiloNewtonParMetreCarre = @CUtil.Unite(Unité.unKiloNewtonParMètreCarré);
-        readonly string _kiloNewtonMetreParMetre = @CUtil.Unite(Unité.unKiloNewtonMètreParMètre);
-        readonly string _megaPascal = @CUtil.Unite(Unité.unMégaPascal);
-        readonly string _poucentage = @CUtil.Unite(Unité.unPourcent);
-        readonly string _kiloNewton = @CUtil.Unite(Unité.unKiloNewton);
-        readonly string _metre = @CUtil.Unite(Unité.unMètre);
-        readonly string _metreCarreParSeconde = @CUtil.Unite(Unité.unMètresCarréParSeconde);
-        readonly string _millimetre = @CUtil.Unite(Unité.unMillimètre);
+        readonly string _kiloNewtonParMetreCarre = CUtil.Unite(Unité.unKiloNewtonParMètreCarré);
+        readonly string _kiloNewtonMetreParMetre = CUtil.Unite(Unité.unKiloNewtonMètreParMètre);
+        readonly string _megaPascal = CUtil.Unite(Unité.unMégaPascal);
+        readonly string _poucentage = CUtil.Unite(Unité.unPourcent);
+        readonly string _kiloNewton = CUtil.Unite(Unité.unKiloNewton);
+        readonly string _metre = CUtil.Unite(Unité.unMètre);
+        readonly string _metreCarreParSeconde = CUtil.Unite(Unité.unMètresCarréParSeconde);
+        readonly string _millimetre = CUtil.Unite(Unité.unMillimètre);
 
         Form _parent;
         FormMecanique _parentMec;

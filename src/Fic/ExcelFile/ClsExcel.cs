@@ -356,7 +356,7 @@ namespace Fic.ExcelFile
         // dividend becomes 27/26 = 1, then modulo 0 gives "A", so the result is "AB".
         modulo = (dividend - 1) % 26;
         columnName = System.Convert.ToChar(65 + modulo).ToString() + columnName;
-        dividend = (int)((dividend - modulo) / 26);
+        dividend = (dividend - modulo) / 26;
       }
 
       return columnName;

@@ -620,7 +620,7 @@ namespace ALBELOR.Mecanique.Calcul
             Double d_Sina0 = Math.Sin(d_a0demi);
             Double d_Cosa0 = Math.Cos(d_a0demi);
 
-            dValeur = 1.7374629934615633 - d_a0demi + d_Sina0 - 3.0 * d_Cosa0 / Math.PI - d_a0demi / Math.PI * ((1 + 2 * Math.Pow(d_Sina0, 2)) / d_Sina0);
+            dValeur = Math.PI / 2 + 1.0 / 6 - d_a0demi + d_Sina0 - 3.0 * d_Cosa0 / Math.PI - d_a0demi / Math.PI * ((1 + 2 * Math.Pow(d_Sina0, 2)) / d_Sina0);
             dValeur = dValeur + (2 - 3 * d_Cosa0 + Math.Pow(d_Cosa0, 3)) / (3 * d_Sina0);
             dValeur = dValeur / 4;
 

@@ -62,7 +62,7 @@ namespace ALBELOR.Mecanique.Xml
             {
                 // Errors are reported to the user instead of rethrown, so callers never see an
                 // exception and must cope with a short or empty list.
-                Avertissement.MessageDException(exception.Message.ToString(), MethodBase.GetCurrentMethod().ToString());
+                Avertissement.MessageDException(exception.Message, MethodBase.GetCurrentMethod().ToString());
             }
 
             return lList;

@@ -69,7 +69,7 @@ namespace ALBELOR.Mecanique.Xml
             {
                 // Swallowed after notifying the user, so a failing Field ends the loop and later
                 // Fields are not loaded.
-                Avertissement.MessageDException(exception.Message.ToString(), MethodBase.GetCurrentMethod().ToString());
+                Avertissement.MessageDException(exception.Message, MethodBase.GetCurrentMethod().ToString());
             }
 
             return lList;

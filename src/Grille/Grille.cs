@@ -465,19 +465,19 @@ namespace Grille
             strF.Alignment = StringAlignment.Center;
             strF.LineAlignment = StringAlignment.Center;
 
-            Rectangle rect3 = new Rectangle(location, size);
+            Rectangle rect = new Rectangle(location, size);
 
             p.Width = 2;
 
-            Region rg = new Region(rect3);
+            Region rg = new Region(rect);
 
             g.FillRegion(b, rg);
 
             // The border is drawn over the fill, so the whole 2-pixel line stays visible.
-            g.DrawRectangle(p, rect3);
+            g.DrawRectangle(p, rect);
 
             // Text is clipped to the cell rectangle.
-            g.DrawString(text, font, b1, rect3, strF);
+            g.DrawString(text, font, b1, rect, strF);
 
             p.Dispose(); b.Dispose(); b1.Dispose(); strF.Dispose(); rg.Dispose();
         }
@@ -492,18 +492,18 @@ namespace Grille
             SolidBrush b = new SolidBrush(backColor);
             SolidBrush b1 = new SolidBrush(textColor);
 
-            Rectangle rect3 = new Rectangle(location, size);
+            Rectangle rect = new Rectangle(location, size);
 
             p.Width = borderWidth;
 
-            Region rg = new Region(rect3);
+            Region rg = new Region(rect);
 
             g.FillRegion(b, rg);
 
             // The border is drawn over the fill, as in the cell above.
-            g.DrawRectangle(p, rect3);
+            g.DrawRectangle(p, rect);
 
-            g.DrawString(text, font, b1, rect3, stringFormat);
+            g.DrawString(text, font, b1, rect, stringFormat);
 
             p.Dispose(); b.Dispose(); b1.Dispose(); rg.Dispose();
         }

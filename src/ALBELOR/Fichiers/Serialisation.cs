@@ -52,7 +52,7 @@ namespace ALBELOR.Fichiers
             return rResult;
         }
 
-        public static object DeSerialiserUnFichierDansUneClasse1(string fileName)
+        public static object DeSerialiserUnFichierDansUneClasse(string fileName)
         {
             object result = null;
             if (string.IsNullOrEmpty(fileName)) return result;

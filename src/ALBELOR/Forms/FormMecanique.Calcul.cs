@@ -228,16 +228,16 @@ namespace ALBELOR.Forms
             tBoxProfondeurTranchee.Text = product.ProfondeurDeTranchee.ToString();
 
             Color couleur;
-            var temp1 = _resultats.ConclureLesResultats(out couleur);
+            var conclusion = _resultats.ConclureLesResultats(out couleur);
             // A cover height under 0.8 forces a failing verdict whatever the individual results
             // say, so the overall message and colour can disagree with the per-result colours
             // below.
             if (Convert.ToDouble(nUpHauteurDeCouverture.Value) < 0.8)
             {
                 couleur = ThemeColor.FailColor;
-                temp1 = "La sécurité d'emploi n'est pas satisfaite.";
+                conclusion = "La sécurité d'emploi n'est pas satisfaite.";
             }
-            message.Append(temp1 + "\n\n");
+            message.Append(conclusion + "\n\n");
             // Each result field is coloured by comparing the computed value with its limit; for
             // buckling the argument order is swapped because the limit is a minimum.
             tBoxContrainteCourtTerme.BackColor = _resultats.ConclureUnResultat(_resultats.ContrainteCourtTerme, _resultats.ContrainteAdmissibleCalcule);
@@ -264,14 +264,14 @@ namespace ALBELOR.Forms
         /// </summary>
         private void InitilizeTranchee()
         {
-            ModeDePoseFactory modeDePose = new ModeDePoseFactory();
-            IModeDePose obj = modeDePose.GetModeDePose(ModeDePose.eModeDePose.Tranchee);
-            Tranchee auTranchee = obj as Tranchee;
-            _groupeDeSolEnPlace = auTranchee.GroupeDeSolEnPlace;
-            _groupeDeSolEnrobage = auTranchee.GroupeDeSolDenrobage;
-            _retrait = auTranchee.ModeDeRetraitDuBlindage;
-            _blindage = auTranchee.TypeDeBlindage;
-            _qualiteCompactage = auTranchee.QualiteDeCompactage;
+            ModeDePoseFactory modeDePoseFactory = new ModeDePoseFactory();
+            IModeDePose obj = modeDePoseFactory.GetModeDePose(ModeDePose.eModeDePose.Tranchee);
+            Tranchee tranchee = obj as Tranchee;
+            _groupeDeSolEnPlace = tranchee.GroupeDeSolEnPlace;
+            _groupeDeSolEnrobage = tranchee.GroupeDeSolDenrobage;
+            _retrait = tranchee.ModeDeRetraitDuBlindage;
+            _blindage = tranchee.TypeDeBlindage;
+            _qualiteCompactage = tranchee.QualiteDeCompactage;
         }
         /// <summary>
         /// Recomputes only the trench depth and shows it, without running the full mechanical

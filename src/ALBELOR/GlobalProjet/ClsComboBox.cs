@@ -102,8 +102,8 @@ namespace ALBELOR.GlobalProjet
                     break;
                 default: 
                     // Ouvrir le formulaire vers le(tube, cerificat, ...) avec le filtre
-                    FormPopupFournisseur form3 = new FormPopupFournisseur(frm, list, filtre);
-                    form3.ShowDialog();
+                    FormPopupFournisseur formPopupFournisseur = new FormPopupFournisseur(frm, list, filtre);
+                    formPopupFournisseur.ShowDialog();
                     break;
             }
         }

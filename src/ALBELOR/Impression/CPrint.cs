@@ -658,7 +658,7 @@ namespace ALBELOR.Impression
         /// </summary>
         public Image ChargerLogo(string file, Size size)
         {
-            Image logoUrlNotFound = null;
+            Image logo = null;
             try
             {
                 if (System.IO.File.Exists(file))
@@ -666,14 +666,14 @@ namespace ALBELOR.Impression
                     // The logo is resized to the given box (200 x 75 in the header), and the file
                     // released.
                     using (Image image = Image.FromFile(file))
-                        logoUrlNotFound = Fichiers.ClsImage.ResizeImage(image, size.Width, size.Height, false);
+                        logo = Fichiers.ClsImage.ResizeImage(image, size.Width, size.Height, false);
                 }
             }
             catch (Exception ex)
             {
                 Avertissement.MessageDException(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
-            return logoUrlNotFound;
+            return logo;
         }
 
         private void PrintFooter(Graphics g, Rectangle pageBounds, Grille.Grid grid)

@@ -112,12 +112,12 @@ namespace ALBELOR.Tubes
             List<Tube> tubes = null;
 
             string outPutDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            string iniPath = Path.Combine(outPutDirectory, "System");
+            string systemPath = Path.Combine(outPutDirectory, "System");
 
             try
             {
                 string extension = "*.xlsx";
-                string[] files = Directory.GetFiles(iniPath, extension);
+                string[] files = Directory.GetFiles(systemPath, extension);
                 tubes = ChargerLesFichierTubes(files.ToList());
             }
             catch(Exception ex)
@@ -136,12 +136,12 @@ namespace ALBELOR.Tubes
             List<Tube> tubes = null;
 
             string outPutDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            string iniPath = Path.Combine(outPutDirectory, "System");
+            string systemPath = Path.Combine(outPutDirectory, "System");
 
             try
             {
                 string extension = "*.xlsx";
-                string[] files = Directory.GetFiles(iniPath, extension);
+                string[] files = Directory.GetFiles(systemPath, extension);
                 tubes = await Task.Run(() => ChargerLesFichierTubesAsync(files.ToList<string>()));
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace ALBELOR.Tubes
                     for (int i = 2; i <= last; i++)  // start at 2, to skip header
                     {
 
-                        Tube dbo = new Tube
+                        Tube tube = new Tube
                         {
                             Fabricant = xcel.Cell<string>(worksheet, string.Format(ClsExcel.GetExcelColumnName(1) + "{0}", i)).Trim(),
                             GammeProduit = xcel.Cell<string>(worksheet, string.Format(ClsExcel.GetExcelColumnName(2) + "{0}", i)).Trim(),
@@ -262,8 +262,8 @@ namespace ALBELOR.Tubes
                             CoefficientDePoisson = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(17) + "{0}", i)),
                             CoefficientDamplificationDeContrainte = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(18) + "{0}", i)),
                         };
-                        this._formSplash.Invoke(new Func<string>(() => this._formSplash.label_Progress.Text = dbo.Fabricant + " - " + dbo.GammeProduit + " - " + dbo.Type + " - " + dbo.DiametreNominal.ToString())); 
-                        listTube.Add(dbo);
+                        this._formSplash.Invoke(new Func<string>(() => this._formSplash.label_Progress.Text = tube.Fabricant + " - " + tube.GammeProduit + " - " + tube.Type + " - " + tube.DiametreNominal.ToString())); 
+                        listTube.Add(tube);
                     }
                 }
                 catch (Exception ex)
@@ -309,7 +309,7 @@ namespace ALBELOR.Tubes
                 Parallel.For(2, last, row =>
                 {
 
-                        Tube dbo = new Tube
+                        Tube tube = new Tube
                         {
                             Fabricant = xcel.Cell<string>(worksheet, string.Format(ClsExcel.GetExcelColumnName(1) + "{0}", row)).Trim(),
                             GammeProduit = xcel.Cell<string>(worksheet, string.Format(ClsExcel.GetExcelColumnName(2) + "{0}", row)).Trim(),
@@ -330,11 +330,11 @@ namespace ALBELOR.Tubes
                             CoefficientDePoisson = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(17) + "{0}", row)),
                             CoefficientDamplificationDeContrainte = xcel.Cell<double>(worksheet, string.Format(ClsExcel.GetExcelColumnName(18) + "{0}", row)),
                         };
-                    this._formSplash.Invoke(new Func<string>(() => this._formSplash.label_Progress.Text = dbo.Fabricant + " - " + dbo.GammeProduit + " - " + dbo.Type + " - " + dbo.DiametreNominal.ToString()));
+                    this._formSplash.Invoke(new Func<string>(() => this._formSplash.label_Progress.Text = tube.Fabricant + " - " + tube.GammeProduit + " - " + tube.Type + " - " + tube.DiametreNominal.ToString()));
                     // Locked because the rows are added from parallel iterations.
                     lock (listTube)
                     {
-                        listTube.Add(dbo);
+                        listTube.Add(tube);
                     }
                 });
             }

@@ -66,14 +66,14 @@ namespace AffichageCana.DessinCanalisation
                 iEpaisseur);
             DessinerEchelleMétrique(g, dX, dY, pointT[pointT.GetLength(0) - 1].X - pointT[0].X, dRapportEchelle);
 
-            Point m_pntCentre = CalculerPositionCentreTuyau(dRapportEchelle, dX, dY);
-            int iX = m_pntCentre.X + (iDiamètreExtérieur / 2);
+            Point pntCentre = CalculerPositionCentreTuyau(dRapportEchelle, dX, dY);
+            int iX = pntCentre.X + (iDiamètreExtérieur / 2);
                 
             // H dimension runs from the pipe's right edge at the ground line (dY: pointT was
             // recomputed above, its points are at the bottom again) down to the pipe top.
             DessinerRappelH(
                 g,
-                m_pntCentre,
+                pntCentre,
                 iDiamètreExtérieur,
                 new Point(iX, (int)dY),
                 pointT[1],
@@ -90,12 +90,12 @@ namespace AffichageCana.DessinCanalisation
             double dDiamètreExtérieur = (ClasseDonnées.ParamCana.DiamExt == 0 || ForcerGénérique) ? 360 : ClasseDonnées.ParamCana.DiamExt;
             double dEpaisseur = (ClasseDonnées.ParamCana.Epaisseur == 0 || ForcerGénérique) ? 30 : ClasseDonnées.ParamCana.Epaisseur;
 
-            Point m_pntCentre;
-            m_pntCentre = new Point();
+            Point pntCentre;
+            pntCentre = new Point();
             double dDiametreExt = CDivers.ConvUnit(dDiamètreExtérieur, eUnit.unitMillimeter, eUnit.unitMeter);
-            m_pntCentre.X = PictureBox.Width / 2;
-            m_pntCentre.Y = (int)(dY + ((m_dHauteur + (dDiametreExt / 2)) * dRapportEchelle));
-            return m_pntCentre;
+            pntCentre.X = PictureBox.Width / 2;
+            pntCentre.Y = (int)(dY + ((m_dHauteur + (dDiametreExt / 2)) * dRapportEchelle));
+            return pntCentre;
         }
 
         /// <summary>

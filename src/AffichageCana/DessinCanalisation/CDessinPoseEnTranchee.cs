@@ -77,12 +77,12 @@ namespace AffichageCana.DessinCanalisation
                 iEpaisseur);
             DessinerEchelleMétrique(g, dX, dY, pointT[pointT.GetLength(0) - 1].X - pointT[0].X, dRapportEchelle);
 
-            Point m_pntCentre = CalculerPositionCentreTuyau(dRapportEchelle, dX, dY);
+            Point pntCentre = CalculerPositionCentreTuyau(dRapportEchelle, dX, dY);
             // B uses the left wall (1→2) and the right wall (4→3), both measured at pipe-top
             // level.
             DessinerRappelB(
                 g,
-                m_pntCentre,
+                pntCentre,
                 iDiamètreExtérieur,
                 pointT[1],
                 pointT[2],
@@ -91,7 +91,7 @@ namespace AffichageCana.DessinCanalisation
             // H is placed over the right-hand ground (points 4 to 5).
             DessinerRappelH(
                 g,
-                m_pntCentre,
+                pntCentre,
                 iDiamètreExtérieur,
                 pointT[4],
                 pointT[5],
@@ -108,12 +108,12 @@ namespace AffichageCana.DessinCanalisation
             double dDiamètreExtérieur = (ClasseDonnées.ParamCana.DiamExt == 0 || ForcerGénérique) ? 360 : ClasseDonnées.ParamCana.DiamExt;
             double dEpaisseur = (ClasseDonnées.ParamCana.Epaisseur == 0 || ForcerGénérique) ? 30 : ClasseDonnées.ParamCana.Epaisseur;
 
-            Point m_pntCentre;
-            m_pntCentre = new Point();
+            Point pntCentre;
+            pntCentre = new Point();
             double dDiametreExt = CDivers.ConvUnit(dDiamètreExtérieur, eUnit.unitMillimeter, eUnit.unitMeter);
-            m_pntCentre.X = PictureBox.Width / 2;
-            m_pntCentre.Y = (int)(dY + ((m_dHauteur + (dDiametreExt / 2)) * dRapportEchelle));
-            return m_pntCentre;
+            pntCentre.X = PictureBox.Width / 2;
+            pntCentre.Y = (int)(dY + ((m_dHauteur + (dDiametreExt / 2)) * dRapportEchelle));
+            return pntCentre;
         }
 
         /// <summary>

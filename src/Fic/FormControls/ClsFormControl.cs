@@ -155,7 +155,7 @@ namespace Fic.FormControls
         /// <summary>
         /// Same as above for one parent, without NumericUpDown.
         /// </summary>
-        public static SortedDictionary<string, Control> RecupererTousLesControles1(Control parent)
+        public static SortedDictionary<string, Control> RecupererLesControlesDUnParent(Control parent)
         {
             SortedDictionary<string, Control> controles = new SortedDictionary<string, Control>();
 

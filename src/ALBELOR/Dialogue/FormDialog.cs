@@ -207,16 +207,16 @@ namespace ALBELOR.Dialogue
                 // -
                 for (Int32 i = 1; i < _numberFormToShow; i++)
                 {
-                    var _formName = FRM_NAME + i;
+                    var formName = FRM_NAME + i;
 
-                    _frmName = _formName;
+                    _frmName = formName;
                     // On regarde si la fenetre est présente dans la collection des fenetres ouvertes
-                    FormDialog form = (FormDialog)Application.OpenForms[_formName];
+                    FormDialog form = (FormDialog)Application.OpenForms[formName];
 
                     if (form == null)
                     {
                         // On oriente la fenetre
-                        Name = _formName;
+                        Name = formName;
 
                         // Origine de la coordonnée Y
                         _y = _parent.Location.Y - Height + (Height * i);

@@ -63,10 +63,8 @@ namespace ALBELOR.GlobalProjet
         {
             try
             {
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CYREZA Assainissement\\Environment");
-                rk.SetValue(name, value);
-
-                rk.Close();
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CYREZA Assainissement\\Environment"))
+                    rk.SetValue(name, value);
             }
             catch (Exception ex)
             {

@@ -121,10 +121,9 @@ namespace ALBELOR.Impression
 
             string fileLogoMembre = ClsWindows.ReadRegistry(eRegistry.LogoMembre.ToString(), "");
             var bmLogoMembre = ChargerLogo(fileLogoMembre, sizeLogo);
-            // ChargerLogo returns null when the file is missing or is not an image: the logo is
-            // then left out.
-            if (fileLogoMembre != string.Empty)
-                if (System.IO.File.Exists(fileLogoMembre) && bmLogoMembre != null)
+            // ChargerLogo returns null when no file is named, the file is missing or is not an
+            // image: the logo is then left out.
+            if (bmLogoMembre != null)
                 grid.PrintGridImage(e.Graphics, new Point(origin.X + gridWidth - bmLogoMembre.Width,
                                          origin.Y + logoHeight / 2 - bmLogoMembre.Height / 2),
                                          bmLogoMembre, new Size(bmLogoMembre.Width, bmLogoMembre.Height));

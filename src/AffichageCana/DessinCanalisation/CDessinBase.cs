@@ -233,10 +233,11 @@ namespace AffichageCana.DessinCanalisation
                 using (Brush pinceau = new SolidBrush(Color.Black))
                 for (int iPos = iStep; iPos <= dPosMaxi; iPos += iStep)
                 {
-                    // The label is measured as it is drawn, sign and unit included, so it ends at dX.
-                    float iHauteur = g.MeasureString(iPos.ToString(), police).Height;
-                    float iLargeur = g.MeasureString("-" + iPos.ToString() + "m", police).Width;
-                    g.DrawString("-" + iPos.ToString() + "m", police, pinceau, (float)dX - iLargeur, (float)(dY - iHauteur / 2 + iPos * dRapportEchelle));
+                    // The label is measured once, as it is drawn, sign and unit included, so it
+                    // ends at dX.
+                    string libelle = "-" + iPos.ToString() + "m";
+                    SizeF taille = g.MeasureString(libelle, police);
+                    g.DrawString(libelle, police, pinceau, (float)dX - taille.Width, (float)(dY - taille.Height / 2 + iPos * dRapportEchelle));
                     g.DrawLine(oPen, (int)dX, (int)(dY + iPos * dRapportEchelle), (int)(dX + dLargeur), (int)(dY + iPos * dRapportEchelle));
                 }
                 if (ClasseDonnées.ParamNappe.IsNappe)

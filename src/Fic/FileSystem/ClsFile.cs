@@ -60,21 +60,21 @@ namespace Fic.FileSystem
 
             try
             {
-                SaveFileDialog sf = new SaveFileDialog();
-
-                sf.Filter = filter;
-
-                sf.Title = title;
-
-                // The dialog result is ignored; on cancel, FileName stays empty, so an empty
-                // string is returned.
-                sf.ShowDialog();
-
-                if (sf.FileName != string.Empty)
+                using (SaveFileDialog sf = new SaveFileDialog())
                 {
-                    fileName = sf.FileName;
+                    sf.Filter = filter;
+
+                    sf.Title = title;
+
+                    // The dialog result is ignored; on cancel, FileName stays empty, so an empty
+                    // string is returned.
+                    sf.ShowDialog();
+
+                    if (sf.FileName != string.Empty)
+                    {
+                        fileName = sf.FileName;
+                    }
                 }
-                sf.Dispose();
             }
 
             catch (Exception ex)
